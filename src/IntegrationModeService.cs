@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Galsavel.Sinapsis.Core.Audit;
+using Galsavel.Sinapsis.Core.Infrastructure;
+using Galsavel.Sinapsis.Services.Proxies;
+using Galsavel.Sinapsis.UI.Services.Configuration;
+using Galsavel.Sinapsis.UI.Services.Contracts;
+
+namespace Galsavel.Sinapsis.UI.Services
+{
+    public class IntegrationModeService : IIntegrationModeService
+    {
+        #region Private Members
+        private IntegrationModeProxy _proxy;
+        #endregion
+
+        #region Public Constructors
+        /// <summary>
+        /// Constructor por defecto
+        /// </summary>
+        /// <param name="endPoint">End Point del web service</param>
+        /// <param name="proxyConfig">Configuración del proxy</param>
+        public IntegrationModeService(string endPoint, ProxyConfig proxyConfig)
+        {
+            _proxy = new IntegrationModeProxy(true);
+            _proxy.EndPointService = endPoint;
+            _proxy.ServiceUser = proxyConfig.UserName;
+            _proxy.ServicePass = proxyConfig.Password;
+            _proxy.maxBufferPoolSize = proxyConfig.maxBufferPoolSize;
+            _proxy.maxBufferSize = proxyConfig.maxBufferSize;
+            _proxy.maxReceivedMessageSize = proxyConfig.maxReceivedMessageSize;
+            _proxy.maxDepth = proxyConfig.maxDepth;
+            _proxy.maxStringContentLength = proxyConfig.maxStringContentLength;
+            _proxy.maxArrayLength = proxyConfig.maxArrayLength;
+            _proxy.maxBytesPerRead = proxyConfig.maxBytesPerRead;
+            _proxy.maxNameTableCharCount = proxyConfig.maxNameTableCharCount;
+            _proxy.openTimeout = proxyConfig.openTimeout;
+            _proxy.closeTimeout = proxyConfig.closeTimeout;
+            _proxy.sendTimeout = proxyConfig.sendTimeout;
+            _proxy.receiveTimeout = proxyConfig.receiveTimeout;
+        }
+        #endregion
+
+        #region IIntegrationModeService Implementation
+
+        #region Properties
+
+        /// <summary>
+        /// Obtiene la lista entera de modos de integración
+        /// </summary>
+        public IEnumerable<Core.Domain.RALLANO.IntegrationMode<Guid>> IntegrationModeList
+        {
+            get
+            {
+                return Task.Run(() => GetList(null)).Result.Data;
+            }
+        }
+        #endregion
+
+        #region Methods   
+
+        public async Task<Core.Domain.RALLANO.IntegrationMode<Guid>> Add(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)
+        {
+            var IntegrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
+            {
+                IntegrationModeName = element.IntegrationModeName
+            };
+
+            return await _proxy.Add(auditLog, IntegrationMode);
+        }
+
+        public async Task Update(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)
+        {
+            var IntegrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
+            {
+                IntegrationModeID = element.IntegrationModeID,
+                IntegrationModeName = element.IntegrationModeName
+            };
+
+            await _proxy.Update(auditLog, IntegrationMode);
+        }
+       
+        public async Task Delete(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)
+        {
+            await _proxy.Delete(auditLog, element);
+        }
+
+        public async Task<Core.Domain.RALLANO.IntegrationMode<Guid>> Get(Guid identifer)
+        {
+            return await _proxy.Get(identifer);
+        }
+
+        public async Task<GridResult<Core.Domain.RALLANO.IntegrationMode<Guid>>> GetList(GridOptions gridOptions = null)
+        {
+            return await _proxy.GetList(gridOptions);
+        }
+        #endregion
+        #endregion
+
+        #region IDisposable Support
+        private bool disposedValue = false; // To detect redundant calls
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!disposedValue)
+            {
+                _proxy = null;
+                disposedValue = true;
+            }
+        }
+
+        public void Dispose()
+        {
+            // Do not change this code. Put cleanup code in Dispose(bool disposing) above.
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}

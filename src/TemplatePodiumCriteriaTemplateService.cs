@@ -1,0 +1,129 @@
+using Galsavel.Sinapsis.Core.Audit;
+using Galsavel.Sinapsis.Core.Domain.IFF;
+using Galsavel.Sinapsis.Core.Infrastructure;
+using Galsavel.Sinapsis.Services.Proxies;
+using Galsavel.Sinapsis.UI.Services.Configuration;
+using Galsavel.Sinapsis.UI.Services.Contracts;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Galsavel.Sinapsis.UI.Services
+{
+    /// <summary>
+    /// Thin client over TemplatePodiumCriteriaTemplateProxy. Writes take an AuditLog, while reads
+    /// and lists do not.
+    /// </summary>
+    public class TemplatePodiumCriteriaTemplateService : ITemplatePodiumCriteriaTemplateService, IDisposable
+    {
+        TemplatePodiumCriteriaTemplateProxy _proxy;
+
+        /// <summary>
+        /// Settings are read from proxyConfig only here. A null proxyConfig throws
+        /// NullReferenceException after the proxy already exists.
+        /// </summary>
+        public TemplatePodiumCriteriaTemplateService(string endPoint, ProxyConfig proxyConfig)
+        {
+            _proxy = new TemplatePodiumCriteriaTemplateProxy(true);
+            _proxy.EndPointService = endPoint;
+            _proxy.ServiceUser = proxyConfig.UserName;
+            _proxy.ServicePass = proxyConfig.Password;
+            _proxy.maxBufferPoolSize = proxyConfig.maxBufferPoolSize;
+            _proxy.maxBufferSize = proxyConfig.maxBufferSize;
+            _proxy.maxReceivedMessageSize = proxyConfig.maxReceivedMessageSize;
+            _proxy.maxDepth = proxyConfig.maxDepth;
+            _proxy.maxStringContentLength = proxyConfig.maxStringContentLength;
+            _proxy.maxArrayLength = proxyConfig.maxArrayLength;
+            _proxy.maxBytesPerRead = proxyConfig.maxBytesPerRead;
+            _proxy.maxNameTableCharCount = proxyConfig.maxNameTableCharCount;
+            _proxy.openTimeout = proxyConfig.openTimeout;
+            _proxy.closeTimeout = proxyConfig.closeTimeout;
+            _proxy.sendTimeout = proxyConfig.sendTimeout;
+            _proxy.receiveTimeout = proxyConfig.receiveTimeout;
+        }
+
+        #region Implement Interface ITemplatePodiumCriteriaTemplateService
+
+        /// <summary>
+        /// Blocks until the whole list arrives. Task.Run keeps the awaited call off the caller's
+        /// synchronization context, and a failure surfaces from Result as AggregateException. No
+        /// grid options are passed.
+        /// </summary>
+        public IEnumerable<TemplatePodiumCriteriaTemplate<Guid>> TemplatePodiumCriteriaTemplateList { get { return Task.Run(() => GetList()).Result.Data; } }
+
+        public async Task<TemplatePodiumCriteriaTemplate<Guid>> Add(AuditLog auditLog, TemplatePodiumCriteriaTemplate<Guid> element)
+        {
+            // Add copies the ID as well, so a TemplatePodiumCriteriaTemplateID set by the caller
+            // reaches the service. The field list matches Update, so keep the two in step.
+            var data = new TemplatePodiumCriteriaTemplate<Guid>
+            {
+                TemplatePodiumCriteriaTemplateID = element.TemplatePodiumCriteriaTemplateID,
+                PodiumCriteriaTemplate = element.PodiumCriteriaTemplate,
+                PodiumCriteria = element.PodiumCriteria,
+                TemplatePodiumCriteriaTemplateWeight = element.TemplatePodiumCriteriaTemplateWeight,
+                TemplatePodiumCriteriaTemplateFirstUnequal = element.TemplatePodiumCriteriaTemplateFirstUnequal,
+                TemplatePodiumCriteriaTemplateSecondUnequal = element.TemplatePodiumCriteriaTemplateSecondUnequal
+            };
+            return await _proxy.Add(auditLog, data);
+        }
+
+        public async Task Update(AuditLog auditLog, TemplatePodiumCriteriaTemplate<Guid> element)
+        {
+            var data = new TemplatePodiumCriteriaTemplate<Guid>
+            {
+                TemplatePodiumCriteriaTemplateID = element.TemplatePodiumCriteriaTemplateID,
+                PodiumCriteriaTemplate = element.PodiumCriteriaTemplate,
+                PodiumCriteria = element.PodiumCriteria,
+                TemplatePodiumCriteriaTemplateWeight = element.TemplatePodiumCriteriaTemplateWeight,
+                TemplatePodiumCriteriaTemplateFirstUnequal = element.TemplatePodiumCriteriaTemplateFirstUnequal,
+                TemplatePodiumCriteriaTemplateSecondUnequal = element.TemplatePodiumCriteriaTemplateSecondUnequal
+            };
+            await _proxy.Update(auditLog, data);
+        }
+
+        public async Task Delete(AuditLog auditLog, TemplatePodiumCriteriaTemplate<Guid> element)
+        {
+            // The element is passed through as given, not rebuilt like in Add and Update.
+            await _proxy.Delete(auditLog, element);
+        }
+
+        public async Task<TemplatePodiumCriteriaTemplate<Guid>> Get(Guid identifer)
+        {
+            return await _proxy.Get(identifer);
+        }
+
+        public async Task<GridResult<TemplatePodiumCriteriaTemplate<Guid>>> GetList(GridOptions gridOptions = null)
+        {
+            return await _proxy.GetList(gridOptions);
+        }
+
+        /// <summary>
+        /// Lists by parent identifier only; no grid options reach the proxy on this path.
+        /// </summary>
+        public async Task<GridResult<TemplatePodiumCriteriaTemplate<Guid>>> GetListParent(Guid identifer)
+        {
+            return await _proxy.GetListParent(identifer);
+        }
+        #endregion
+
+        #region Implement Interface IDisposable
+        private bool disposedValue;
+        protected virtual void Dispose(bool disposing)
+        {
+            // Repeated Dispose calls do nothing. Once _proxy is null, any further call throws
+            // NullReferenceException.
+            if (!disposedValue)
+            {
+                _proxy = null;
+                disposedValue = true;
+            }
+        }        
+        public void Dispose()
+        {
+            // No cambie este código. Coloque el código de limpieza en el método "Dispose(bool disposing)".
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}
