@@ -1,0 +1,118 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text;
+using System.Text.Json;
+using System.Threading.Tasks;
+using Galsavel.Sinapsis.Core.Audit;
+using Galsavel.Sinapsis.Core.Infrastructure;
+
+namespace Galsavel.Sinapsis.Services.Proxies
+{
+    /// <summary>
+    /// What every proxy holds: the backend address, the credentials and the connection settings of
+    /// ProxyConfig. Each operation is a POST to {EndPointService}/{operation} with the arguments as
+    /// one JSON object named by their parameters; the answer is the JSON of the result.
+    /// </summary>
+    public abstract class ProxyBase
+    {
+        private static readonly HttpMessageHandler handler = new SocketsHttpHandler();
+
+        private readonly bool useCredentials;
+
+        protected ProxyBase(bool useCredentials)
+        {
+            this.useCredentials = useCredentials;
+        }
+
+        public string EndPointService { get; set; }
+        public string ServiceUser { get; set; }
+        public string ServicePass { get; set; }
+        public long maxBufferPoolSize { get; set; }
+        public int maxBufferSize { get; set; }
+        public long maxReceivedMessageSize { get; set; }
+        public int maxDepth { get; set; }
+        public int maxStringContentLength { get; set; }
+        public int maxArrayLength { get; set; }
+        public int maxBytesPerRead { get; set; }
+        public int maxNameTableCharCount { get; set; }
+        public TimeSpan openTimeout { get; set; }
+        public TimeSpan closeTimeout { get; set; }
+        public TimeSpan sendTimeout { get; set; }
+        public TimeSpan receiveTimeout { get; set; }
+
+        protected async Task Call(string operation, object arguments)
+        {
+            using (var client = CreateClient())
+            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: JsonOptions())))
+            {
+                await EnsureSuccess(operation, response);
+            }
+        }
+
+        protected async Task<TResult> Call<TResult>(string operation, object arguments)
+        {
+            using (var client = CreateClient())
+            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: JsonOptions())))
+            {
+                await EnsureSuccess(operation, response);
+                var text = await response.Content.ReadAsStringAsync();
+                return string.IsNullOrEmpty(text) ? default : JsonSerializer.Deserialize<TResult>(text, JsonOptions());
+            }
+        }
+
+        private HttpClient CreateClient()
+        {
+            var client = new HttpClient(handler, false);
+            if (receiveTimeout > TimeSpan.Zero) client.Timeout = receiveTimeout;
+            if (maxReceivedMessageSize > 0) client.MaxResponseContentBufferSize = maxReceivedMessageSize;
+            if (useCredentials)
+            {
+                var credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(ServiceUser + ":" + ServicePass));
+                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", credentials);
+            }
+            return client;
+        }
+
+        private JsonSerializerOptions JsonOptions()
+        {
+            var options = new JsonSerializerOptions();
+            if (maxDepth > 0) options.MaxDepth = maxDepth;
+            return options;
+        }
+
+        private static async Task EnsureSuccess(string operation, HttpResponseMessage response)
+        {
+            if (!response.IsSuccessStatusCode)
+            {
+                var text = await response.Content.ReadAsStringAsync();
+                throw new HttpRequestException(operation + ": " + (int)response.StatusCode + " " + response.ReasonPhrase + " " + text, null, response.StatusCode);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The standard operations on one entity, audited and not, as the services call them.
+    /// </summary>
+    public abstract class ProxyBase<TEntity> : ProxyBase
+    {
+        protected ProxyBase(bool useCredentials) : base(useCredentials)
+        {
+        }
+
+        public Task<TEntity> Add(AuditLog auditLog, TEntity element) => Call<TEntity>("Add", new { auditLog, element });
+
+        public Task Update(AuditLog auditLog, TEntity element) => Call("Update", new { auditLog, element });
+
+        public Task Delete(AuditLog auditLog, TEntity element) => Call("Delete", new { auditLog, element });
+
+        public Task<TEntity> Get(AuditLog auditLog, Guid identifer) => Call<TEntity>("Get", new { auditLog, identifer });
+
+        public Task<TEntity> Get(Guid identifer) => Call<TEntity>("Get", new { identifer });
+
+        public Task<GridResult<TEntity>> GetList(AuditLog auditLog, GridOptions gridOptions) => Call<GridResult<TEntity>>("GetList", new { auditLog, gridOptions });
+
+        public Task<GridResult<TEntity>> GetList(GridOptions gridOptions) => Call<GridResult<TEntity>>("GetList", new { gridOptions });
+    }
+}

@@ -1,0 +1,107 @@
+// Part of the stand-in for the Sinapsis backend (see StandIn.cs): the in-memory records and the log.
+using System.Text.Json;
+using System.Text.Json.Nodes;
+
+namespace Galsavel.Sinapsis.Backend
+{
+    public class Store
+    {
+        // Reads that answer with the first record found, or with a plain list, instead of a grid.
+        private static readonly HashSet<string> FirstOne = new() { "GetByTIN", "GetByDocument" };
+        private static readonly HashSet<string> PlainList = new() { "GetMenuRoleRbyRole", "GetAverageData", "GetChartFilterInfo" };
+
+        private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, JsonArray> logs = new(StringComparer.OrdinalIgnoreCase);
+
+        public JsonNode Handle(string resource, string operation, JsonObject arguments)
+        {
+            lock (this)
+            {
+                var stored = Records(resource);
+                var element = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && (a.Value is JsonObject || a.Value is JsonArray))
+                    .Select(a => a.Value).FirstOrDefault();
+                var items = element is JsonArray list ? list.OfType<JsonObject>().ToList() : element is JsonObject one ? new List<JsonObject> { one } : null;
+
+                if (items != null && (operation.StartsWith("Add") || operation.StartsWith("Insert")))
+                {
+                    foreach (var item in items)
+                    {
+                        var key = item.First();
+                        if (IsEmpty(key.Value)) item[key.Key] = Guid.NewGuid().ToString();
+                        stored.RemoveAll(r => SameKey(r, item));
+                        stored.Add((JsonObject)item.DeepClone());
+                    }
+                    return element;
+                }
+                if (items != null && (operation.StartsWith("Update") || operation.StartsWith("Edit")))
+                {
+                    foreach (var item in items)
+                    {
+                        var index = stored.FindIndex(r => SameKey(r, item));
+                        if (index >= 0) stored[index] = (JsonObject)item.DeepClone();
+                    }
+                    return null;
+                }
+                if (items != null && operation.StartsWith("Delete"))
+                {
+                    stored.RemoveAll(r => items.Any(item => SameKey(r, item)));
+                    return null;
+                }
+
+                var criteria = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && a.Value is JsonValue && !IsEmpty(a.Value))
+                    .Select(a => a.Value).ToList();
+                if (operation == "Get" && criteria.Count == 1)
+                {
+                    return stored.FirstOrDefault(r => Same(r.First().Value, criteria[0]))?.DeepClone();
+                }
+                if (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By"))
+                {
+                    var found = new JsonArray(stored.Where(r => criteria.All(c => Holds(r, c))).Select(r => r.DeepClone()).ToArray());
+                    if (FirstOne.Contains(operation)) return found.FirstOrDefault()?.DeepClone();
+                    if (PlainList.Contains(operation)) return found;
+                    return new JsonObject { ["Data"] = found };
+                }
+
+                Log(resource).Add(new JsonObject { ["Operation"] = operation, ["Arguments"] = arguments.DeepClone() });
+                return null;
+            }
+        }
+
+        public JsonArray Log(string resource)
+        {
+            lock (this)
+            {
+                if (!logs.TryGetValue(resource, out var log)) logs[resource] = log = new JsonArray();
+                return log;
+            }
+        }
+
+        private List<JsonObject> Records(string resource)
+        {
+            if (!records.TryGetValue(resource, out var list)) records[resource] = list = new List<JsonObject>();
+            return list;
+        }
+
+        private static bool SameKey(JsonObject record, JsonObject item) => Same(record.First().Value, item.First().Value);
+
+        private static bool Same(JsonNode a, JsonNode b) =>
+            a is JsonValue && b is JsonValue && string.Equals(a.ToJsonString(), b.ToJsonString(), StringComparison.OrdinalIgnoreCase);
+
+        private static bool IsEmpty(JsonNode value) =>
+            value == null || (value.GetValueKind() == JsonValueKind.String && (value.GetValue<string>() == "" || value.GetValue<string>() == Guid.Empty.ToString()));
+
+        // Whether the record holds the value anywhere: the same flag, or a text that contains it.
+        private static bool Holds(JsonNode node, JsonNode value)
+        {
+            switch (node)
+            {
+                case JsonObject obj: return obj.Any(p => Holds(p.Value, value));
+                case JsonArray array: return array.Any(n => Holds(n, value));
+                case JsonValue leaf when leaf.GetValueKind() == JsonValueKind.String && value.GetValueKind() == JsonValueKind.String:
+                    return leaf.GetValue<string>().Contains(value.GetValue<string>(), StringComparison.OrdinalIgnoreCase);
+                case JsonValue leaf: return Same(leaf, value);
+                default: return false;
+            }
+        }
+    }
+}
