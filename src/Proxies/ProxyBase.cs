@@ -66,7 +66,7 @@ namespace Galsavel.Sinapsis.Services.Proxies
         {
             var client = new HttpClient(handler, false);
             if (receiveTimeout > TimeSpan.Zero) client.Timeout = receiveTimeout;
-            if (maxReceivedMessageSize > 0) client.MaxResponseContentBufferSize = maxReceivedMessageSize;
+            if (maxReceivedMessageSize > 0) client.MaxResponseContentBufferSize = Math.Min(maxReceivedMessageSize, int.MaxValue);
             if (useCredentials)
             {
                 var credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(ServiceUser + ":" + ServicePass));
