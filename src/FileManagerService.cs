@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Galsavel.Sinapsis.Core.FileManager;
 using System.Threading.Tasks;
 using Galsavel.Sinapsis.FileManager;
-using Galsavel.Sinapsis.Servless.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;
 using Galsavel.Sinapsis.Services.Proxy;
 using Galsavel.Sinapsis.Core.Audit;

@@ -1,4 +1,3 @@
-using Galsavel.Sinapsis.UI.Services.Configuration;
 using Galsavel.Sinapsis.UI.Services.Contracts;
 using System.Threading.Tasks;
 using System.IO;

@@ -3,8 +3,6 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
     using System.Collections.Generic;
     using Core.Infrastructure;
     using System;
-    using System.Net.Mail;
-    using Galsavel.Sinapsis.Core.Domain.ModeCatalog;
     using System.Threading.Tasks;
 
     /// <summary>

@@ -2,7 +2,8 @@
 // It knows no entity type: it keeps JSON records in memory per resource (the first path segment)
 // and works out each call from the operation's name and its arguments. The business logic of the
 // real backend is not rebuilt: operations it does not store or read are kept in the resource's
-// log, which GET {resource}/log returns.
+// log, which GET {resource}/log returns. The serverless functions (FileManager, RegActivity: see
+// Functions.cs) get no credentials from their settings, so their routes are served without the Basic check.
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json.Nodes;
@@ -16,10 +17,11 @@ namespace Galsavel.Sinapsis.Backend
             var app = WebApplication.CreateBuilder(args).Build();
             var expected = app.Configuration["Credentials:User"] + ":" + app.Configuration["Credentials:Password"];
             var store = new Store();
+            var functions = new Functions();
 
             app.Use(async (context, next) =>
             {
-                if (AuthenticationHeaderValue.TryParse(context.Request.Headers.Authorization, out var header)
+                if (Functions.Serves(context.Request.Path) || AuthenticationHeaderValue.TryParse(context.Request.Headers.Authorization, out var header)
                     && header.Scheme == "Basic" && Decode(header.Parameter) == expected)
                 {
                     await next();
@@ -33,7 +35,7 @@ namespace Galsavel.Sinapsis.Backend
             app.MapPost("/{resource}/{operation}", async (string resource, string operation, HttpRequest request) =>
             {
                 var arguments = await JsonNode.ParseAsync(request.Body) as JsonObject ?? new JsonObject();
-                var answer = store.Handle(resource, operation, arguments);
+                var answer = Functions.Serves(request.Path) ? functions.Handle(resource, operation, arguments) : store.Handle(resource, operation, arguments);
                 return answer == null ? Results.NoContent() : Results.Text(answer.ToJsonString(), "application/json");
             });
             return app;
