@@ -55,6 +55,11 @@ namespace Galsavel.Sinapsis.UI.Services
 
         #endregion
 
+        public IEnumerable<BiddingProduct<Guid>> BiddingProductList
+        {
+            get { return Task.Run(() => _proxy.GetList(null)).Result.Data; }
+        }
+
         public async Task<BiddingProduct<Guid>> Add(AuditLog auditLog, BiddingProduct<Guid> element)
         {
             // BiddingProductID and Awarded are not sent on add, while Update sends both. Other

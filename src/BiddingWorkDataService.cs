@@ -56,6 +56,11 @@ namespace Galsavel.Sinapsis.UI.Services
 
         #region Publics Methods
 
+        public System.Collections.Generic.IEnumerable<BiddingWorkData<Guid>> BiddingWorkDataList
+        {
+            get { return Task.Run(() => _proxy.GetList(null)).Result.Data; }
+        }
+
         /// <summary>
         /// Copies the ID, user ID, entity and value. Only these four members reach the proxy,
         /// including the caller's ID.

@@ -1,6 +1,5 @@
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Bidding;
-using Galsavel.Sinapsis.Core.Domain.Scoring;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using System;
 using System.Threading.Tasks;

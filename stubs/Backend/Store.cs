@@ -9,6 +9,8 @@ namespace Galsavel.Sinapsis.Backend
         // Reads that answer with the first record found, or with a plain list, instead of a grid.
         private static readonly HashSet<string> FirstOne = new() { "GetByTIN", "GetByDocument" };
         private static readonly HashSet<string> PlainList = new() { "GetMenuRoleRbyRole", "GetAverageData", "GetChartFilterInfo" };
+        // Writes of the backend's business logic (massive updates from a file, a product's work data), logged like the others.
+        private static readonly HashSet<string> Logged = new() { "EditQuantityProducts", "UpdateMassiveProductQuality", "UpdateMassiveAwardProduct", "UpdateMassiveChangeQuantity", "InsertBiddingWorkDataIndividualProduct", "UpdateBiddingWorkDataIndividualProduct", "DeleteBiddingWorkDataIndividualProduct" };
 
         private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, JsonArray> logs = new(StringComparer.OrdinalIgnoreCase);
@@ -21,6 +23,7 @@ namespace Galsavel.Sinapsis.Backend
                 var element = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && (a.Value is JsonObject || a.Value is JsonArray))
                     .Select(a => a.Value).FirstOrDefault();
                 var items = element is JsonArray list ? list.OfType<JsonObject>().ToList() : element is JsonObject one ? new List<JsonObject> { one } : null;
+                if (Logged.Contains(operation)) items = null;
 
                 if (items != null && (operation.StartsWith("Add") || operation.StartsWith("Insert")))
                 {
