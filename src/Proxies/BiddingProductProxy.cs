@@ -16,7 +16,7 @@ namespace Galsavel.Sinapsis.Services.Proxy
         {
         }
 
-        public Task<GridResult<BiddingProduct<Guid>>> CargueArchivo(AuditLog auditLog, List<XElement> xmlElements, Guid identifier, bool IsCreate, string email, GridOptions gridOptions) => Call<GridResult<BiddingProduct<Guid>>>("CargueArchivo", new { auditLog, xmlElements = xmlElements.ConvertAll(x => x.ToString()), identifier, IsCreate, email, gridOptions });
+        public Task<GridResult<BiddingProduct<Guid>>> CargueArchivo(AuditLog auditLog, List<XElement> xmlElements, Guid identifier, bool IsCreate, string email, GridOptions gridOptions) => Call<GridResult<BiddingProduct<Guid>>>("CargueArchivo", new { auditLog, xmlElements, identifier, IsCreate, email, gridOptions });
 
         public Task<GridResult<BiddingProduct<Guid>>> GetListByIdOptionTwo(AuditLog auditLog, Guid identifer, GridOptions gridOptions) => Call<GridResult<BiddingProduct<Guid>>>("GetListByIdOptionTwo", new { auditLog, identifer, gridOptions });
 

@@ -4,7 +4,9 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Infrastructure;
 
@@ -77,7 +79,7 @@ namespace Galsavel.Sinapsis.Services.Proxies
 
         private JsonSerializerOptions JsonOptions()
         {
-            var options = new JsonSerializerOptions();
+            var options = new JsonSerializerOptions { Converters = { new XElementConverter() } };
             if (maxDepth > 0) options.MaxDepth = maxDepth;
             return options;
         }
@@ -90,6 +92,16 @@ namespace Galsavel.Sinapsis.Services.Proxies
                 throw new HttpRequestException(operation + ": " + (int)response.StatusCode + " " + response.ReasonPhrase + " " + text, null, response.StatusCode);
             }
         }
+    }
+
+    /// <summary>
+    /// Sends an XML row (the rows of a loaded file) as its text.
+    /// </summary>
+    internal class XElementConverter : JsonConverter<XElement>
+    {
+        public override XElement Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => XElement.Parse(reader.GetString());
+
+        public override void Write(Utf8JsonWriter writer, XElement value, JsonSerializerOptions options) => writer.WriteStringValue(value.ToString(SaveOptions.DisableFormatting));
     }
 
     /// <summary>
