@@ -53,6 +53,8 @@ namespace Galsavel.Sinapsis.UI.Services
 
         }
 
+        public System.Collections.Generic.IEnumerable<ContractProduct<Guid>> ContractProductList { get { return Task.Run(() => GetList(null)).Result.Data; } }
+
         /// <summary>
         /// Adds a Contract Product asynchronously.
         /// </summary>

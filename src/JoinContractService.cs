@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
 using Galsavel.Sinapsis.Core.Audit;
-using Galsavel.Sinapsis.Core.Domain.Membership;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
-using Galsavel.Sinapsis.Services.Proxy;
 using Galsavel.Sinapsis.UI.Services.Configuration;
 using Galsavel.Sinapsis.UI.Services.Contracts;
 

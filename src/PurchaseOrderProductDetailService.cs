@@ -45,6 +45,8 @@ namespace Galsavel.Sinapsis.UI.Services
             _proxy.receiveTimeout = proxyConfig.receiveTimeout;
         }
 
+        public IEnumerable<PurchaseOrderProductDetail<Guid>> PurchaseOrderProductDetailList { get { return Task.Run(() => _proxy.GetList(null)).Result.Data; } }
+
         public async Task<PurchaseOrderProductDetail<Guid>> Add(AuditLog auditLog, PurchaseOrderProductDetail<Guid> element)
         {
             // Only the properties listed below are sent. Unlike Update,

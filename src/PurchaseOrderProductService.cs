@@ -40,6 +40,8 @@ namespace Galsavel.Sinapsis.UI.Services
             _proxy.receiveTimeout = proxyConfig.receiveTimeout;
         }
 
+        public IEnumerable<PurchaseOrderProduct<Guid>> PurchaseOrderProductList { get { return Task.Run(() => _proxy.GetList(null)).Result.Data; } }
+
         public async Task<PurchaseOrderProduct<Guid>> Add(AuditLog auditLog, PurchaseOrderProduct<Guid> element)
         {
             // Add sends only the product, quantity and comment. The ID and the parent

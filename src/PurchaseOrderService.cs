@@ -40,6 +40,8 @@ namespace Galsavel.Sinapsis.UI.Services
             _proxy.receiveTimeout = proxyConfig.receiveTimeout;
         }
 
+        public IEnumerable<PurchaseOrder<Guid>> ContractProductList { get { return Task.Run(() => GetList(null)).Result.Data; } }
+
 
         public async Task<GridResult<PurchaseOrder<Guid>>> GetList(AuditLog auditLog, GridOptions gridOptions = null)
         {

@@ -75,6 +75,7 @@ namespace Galsavel.Sinapsis.UI.Services
             PurchasePlanning<Guid> serviceRequest = new PurchasePlanning<Guid>()
             {
                 UserID = element.UserID,
+                PurchasePlanningID = element.PurchasePlanningID,
                 PurchasePlanningInitDate = element.PurchasePlanningInitDate,
                 PurchasePlanningEndDate = element.PurchasePlanningEndDate,
                 PurchasePlanningCode = element.PurchasePlanningCode,

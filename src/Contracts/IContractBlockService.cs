@@ -4,7 +4,6 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
     using System.Threading.Tasks;
     using Galsavel.Sinapsis.Core.Audit;
     using Galsavel.Sinapsis.Core.Domain.Contract;
-    using Galsavel.Sinapsis.Core.Domain.Product;
     using Galsavel.Sinapsis.Core.Infrastructure;
 
     /// <summary>

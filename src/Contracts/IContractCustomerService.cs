@@ -3,10 +3,7 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
     using System;
     using System.Threading.Tasks;
     using Galsavel.Sinapsis.Core.Audit;
-    using Galsavel.Sinapsis.Core.Domain.Business;
     using Galsavel.Sinapsis.Core.Domain.Contract;
-    using Galsavel.Sinapsis.Core.Domain.Customer;
-    using Galsavel.Sinapsis.Core.Domain.Product;
     using Galsavel.Sinapsis.Core.Infrastructure;
 
     /// <summary>

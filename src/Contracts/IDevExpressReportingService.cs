@@ -2,10 +2,8 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
 {
     using System;
     using System.Collections.Generic;
-    using Galsavel.Sinapsis.Core.Audit;
     using Galsavel.Sinapsis.Core.Domain.Contract;
     using Galsavel.Sinapsis.Core.Domain.PurchaseOrder;
-    using Galsavel.Sinapsis.Core.Infrastructure;
 
     /// <summary>
     /// Report printing. All methods return void and take no audit record, unlike the other

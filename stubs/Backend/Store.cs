@@ -9,6 +9,10 @@ namespace Galsavel.Sinapsis.Backend
         // Reads that answer with the first record found, or with a plain list, instead of a grid.
         private static readonly HashSet<string> FirstOne = new() { "GetByTIN", "GetByDocument" };
         private static readonly HashSet<string> PlainList = new() { "GetMenuRoleRbyRole", "GetAverageData", "GetChartFilterInfo" };
+        // Reads that answer with a key and the list found (KeyValuePair); and operations named like reads
+        // that return nothing, which are logged.
+        private static readonly HashSet<string> KeyAndList = new() { "GetAll" };
+        private static readonly HashSet<string> NotReads = new() { "GetProductsForPurchaseOrder" };
 
         private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, JsonArray> logs = new(StringComparer.OrdinalIgnoreCase);
@@ -54,11 +58,12 @@ namespace Galsavel.Sinapsis.Backend
                 {
                     return stored.FirstOrDefault(r => Same(r.First().Value, criteria[0]))?.DeepClone();
                 }
-                if (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By"))
+                if (!NotReads.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
                 {
                     var found = new JsonArray(stored.Where(r => criteria.All(c => Holds(r, c))).Select(r => r.DeepClone()).ToArray());
                     if (FirstOne.Contains(operation)) return found.FirstOrDefault()?.DeepClone();
                     if (PlainList.Contains(operation)) return found;
+                    if (KeyAndList.Contains(operation)) return new JsonObject { ["Key"] = null, ["Value"] = found };
                     return new JsonObject { ["Data"] = found };
                 }
 
