@@ -101,7 +101,7 @@ namespace Galsavel.Sinapsis.Services.Proxies
     {
         public override XElement Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => XElement.Parse(reader.GetString());
 
-        public override void Write(Utf8JsonWriter writer, XElement value, JsonSerializerOptions options) => writer.WriteStringValue(value.ToString(SaveOptions.DisableFormatting));
+        public override void Write(Utf8JsonWriter writer, XElement value, JsonSerializerOptions options) => writer.WriteStringValue(value.ToString());
     }
 
     /// <summary>

@@ -9,8 +9,11 @@ namespace Galsavel.Sinapsis.Backend
         // Reads that answer with the first record found, or with a plain list, instead of a grid.
         private static readonly HashSet<string> FirstOne = new() { "GetByTIN", "GetByDocument" };
         private static readonly HashSet<string> PlainList = new() { "GetMenuRoleRbyRole", "GetAverageData", "GetChartFilterInfo" };
-        // Writes of the backend's business logic (massive updates from a file, a product's work data), logged like the others.
-        private static readonly HashSet<string> Logged = new() { "EditQuantityProducts", "UpdateMassiveProductQuality", "UpdateMassiveAwardProduct", "UpdateMassiveChangeQuantity", "InsertBiddingWorkDataIndividualProduct", "UpdateBiddingWorkDataIndividualProduct", "DeleteBiddingWorkDataIndividualProduct" };
+        // Operations of the backend's business logic whose names look like writes or reads (massive updates
+        // from a file, a product's work data, the products of a purchase order), logged like the others.
+        private static readonly HashSet<string> Logged = new() { "EditQuantityProducts", "UpdateMassiveProductQuality", "UpdateMassiveAwardProduct", "UpdateMassiveChangeQuantity", "InsertBiddingWorkDataIndividualProduct", "UpdateBiddingWorkDataIndividualProduct", "DeleteBiddingWorkDataIndividualProduct", "GetProductsForPurchaseOrder" };
+        // Reads that answer with a key and the list found (KeyValuePair).
+        private static readonly HashSet<string> KeyAndList = new() { "GetAll" };
 
         private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, JsonArray> logs = new(StringComparer.OrdinalIgnoreCase);
@@ -57,11 +60,12 @@ namespace Galsavel.Sinapsis.Backend
                 {
                     return stored.FirstOrDefault(r => Same(r.First().Value, criteria[0]))?.DeepClone();
                 }
-                if (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By"))
+                if (!Logged.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
                 {
                     var found = new JsonArray(stored.Where(r => criteria.All(c => Holds(r, c))).Select(r => r.DeepClone()).ToArray());
                     if (FirstOne.Contains(operation)) return found.FirstOrDefault()?.DeepClone();
                     if (PlainList.Contains(operation)) return found;
+                    if (KeyAndList.Contains(operation)) return new JsonObject { ["Key"] = null, ["Value"] = found };
                     return new JsonObject { ["Data"] = found };
                 }
 
