@@ -1,5 +1,3 @@
-using Galsavel.Sinapsis.Core.Domain.Company;
-
 namespace Galsavel.Sinapsis.UI.Services
 {
     using System.Threading.Tasks;

@@ -1,6 +1,5 @@
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Audit;
-using Galsavel.Sinapsis.Core.Domain.Membership;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxy;
 using Galsavel.Sinapsis.UI.Services.Configuration;

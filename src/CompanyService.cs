@@ -1,5 +1,4 @@
 using Galsavel.Sinapsis.Core.Audit;
-using Galsavel.Sinapsis.Core.Domain.Company;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;

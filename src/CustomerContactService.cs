@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Customer;
-using Galsavel.Sinapsis.Core.Domain.IFF;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Customer;

@@ -11,7 +11,7 @@ using Galsavel.Sinapsis.Core.Data;
 namespace Galsavel.Sinapsis.UI.Services
 {
     /// <summary>
-    /// Forwards role permission calls to a DomainObjectRoleProxy; it offers no Add method.
+    /// Forwards role permission calls to a DomainObjectRoleProxy.
     /// </summary>
     public class DomainObjectRoleService : IDomainObjectRoleService, IDisposable
     {
@@ -54,6 +54,11 @@ namespace Galsavel.Sinapsis.UI.Services
             return await _proxy.GetList(auditLog, gridOptions);
         }
 
+
+        public async Task<DomainObjectRole<Guid>> Add(AuditLog auditLog, DomainObjectRole<Guid> element)
+        {
+            return await _proxy.Add(auditLog, element);
+        }
 
         public async Task Update(AuditLog auditLog, DomainObjectRole<Guid> element)
         {

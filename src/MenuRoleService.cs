@@ -1,7 +1,6 @@
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
-using Galsavel.Sinapsis.Services.Proxy;
 using Galsavel.Sinapsis.UI.Services.Configuration;
 using Galsavel.Sinapsis.UI.Services.Contracts;
 using System;
@@ -48,6 +47,11 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<GridResult<Core.Domain.Membership.MenuRole<Guid>>> GetList(AuditLog auditlog, GridOptions gridOptions = null)
         {
             return await Task.Run(() => _proxy.GetList(auditlog, gridOptions));
+        }
+
+        public async Task<Core.Domain.Membership.MenuRole<Guid>> Add(AuditLog auditLog, Core.Domain.Membership.MenuRole<Guid> element)
+        {
+            return await _proxy.Add(auditLog, element);
         }
 
         public async Task Update(AuditLog auditLog, Core.Domain.Membership.MenuRole<Guid> element)

@@ -1,6 +1,5 @@
 using System;
 using Galsavel.Sinapsis.Core.Audit;
-using Galsavel.Sinapsis.Core.Domain.Product;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;

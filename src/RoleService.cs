@@ -40,6 +40,16 @@ namespace Galsavel.Sinapsis.UI.Services
 
         #region IRoleService Members
 
+        public async Task<Role<Guid>> Add(AuditLog auditLog, Role<Guid> element)
+        {
+            return await _proxy.Add(auditLog, element);
+        }
+
+        public async Task Update(AuditLog auditLog, Role<Guid> element)
+        {
+            await _proxy.Update(auditLog, element);
+        }
+
         public async Task Delete(AuditLog auditLog, Role<Guid> element)
         {
             await _proxy.Delete(auditLog, element);

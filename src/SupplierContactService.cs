@@ -1,6 +1,5 @@
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Supplier;
-using Galsavel.Sinapsis.Core.Domain.Utils;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;

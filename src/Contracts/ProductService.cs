@@ -5,9 +5,6 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
     using Core.Infrastructure;
     using Core.Audit;
     using Core.Domain.Product;
-    using static Core.Domain.Addon.Addon<System.Guid>;
-    using Galsavel.Sinapsis.Core.UI.Addon;
-    using Core.Domain.IFF;
 
     /// <summary>
     /// Product service; unlike the catalogs, reads also take an AuditLog, so lookups are audited

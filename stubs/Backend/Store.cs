@@ -12,6 +12,8 @@ namespace Galsavel.Sinapsis.Backend
 
         private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, JsonArray> logs = new(StringComparer.OrdinalIgnoreCase);
+        // The formula text that SaveFormula stored, per resource, which GetFormula returns as a Formula.
+        private readonly Dictionary<string, JsonNode> formulas = new(StringComparer.OrdinalIgnoreCase);
 
         public JsonNode Handle(string resource, string operation, JsonObject arguments)
         {
@@ -46,6 +48,12 @@ namespace Galsavel.Sinapsis.Backend
                 {
                     stored.RemoveAll(r => items.Any(item => SameKey(r, item)));
                     return null;
+                }
+
+                if (operation == "SaveFormula") formulas[resource] = arguments["formula"]?.DeepClone();
+                if (operation == "GetFormula")
+                {
+                    return formulas.TryGetValue(resource, out var formula) ? new JsonObject { ["FormulaText"] = formula?.DeepClone() } : null;
                 }
 
                 var criteria = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && a.Value is JsonValue && !IsEmpty(a.Value))
