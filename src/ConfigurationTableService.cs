@@ -37,6 +37,11 @@ namespace Galsavel.Sinapsis.UI.Services
             _proxy.sendTimeout = proxyConfig.sendTimeout;
             _proxy.receiveTimeout = proxyConfig.receiveTimeout;
         }
+
+        public System.Collections.Generic.IEnumerable<ConfigurationTable<Guid>> ConfigurationTableList
+        {
+            get { return Task.Run(() => _proxy.GetList(null)).Result.Data; }
+        }
         
         /// <summary>
         /// Arguments go to the proxy in declared order. The second Guid is named identifer3 and the

@@ -4,7 +4,6 @@ using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.UI.Services.Configuration;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Contracts;
-using Galsavel.Sinapsis.UI.Services.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

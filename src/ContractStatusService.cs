@@ -6,7 +6,7 @@ using Galsavel.Sinapsis.UI.Services.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Galsavel.Sinapsis.Core.Domain.IFF;
+using Galsavel.Sinapsis.Core.Domain.RALLANO;
 
 namespace Galsavel.Sinapsis.UI.Services
 {

@@ -1,4 +1,4 @@
-using Galsavel.Sinapsis.Core.Domain.IFF;
+using Galsavel.Sinapsis.Core.Domain.RALLANO;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using System;
 using System.Collections.Generic;

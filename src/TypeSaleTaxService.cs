@@ -1,8 +1,5 @@
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.IFF;
-using Galsavel.Sinapsis.Core.Domain.Deal;
-using Galsavel.Sinapsis.Core.Domain.Operation;
-using Galsavel.Sinapsis.Core.Domain.Team;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;
 using Galsavel.Sinapsis.UI.Services.Configuration;

@@ -5,6 +5,7 @@ namespace Galsavel.Sinapsis.UI.Services.Contracts
     using Core.Infrastructure;
     using Core.Audit;
     using Core.Domain.IFF;
+    using Core.Domain.RALLANO;
     using System.Collections.Generic;
 
     /// <summary>

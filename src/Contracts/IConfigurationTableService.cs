@@ -1,4 +1,3 @@
-using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.IFF;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using System;

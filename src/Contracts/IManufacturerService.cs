@@ -1,6 +1,6 @@
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Core.Audit;
-using Galsavel.Sinapsis.Core.Domain.IFF;
+using Galsavel.Sinapsis.Core.Domain.RALLANO;
 
 using System;
 using System.Collections.Generic;

@@ -63,8 +63,8 @@ namespace Galsavel.Sinapsis.Core.Domain.IFF
 
     public class CompanyTypeLicense<T>
     {
-        public string NameLicense { get; set; }
         public T TypeLicenseID { get; set; }
+        public string NameLicense { get; set; }
     }
 
     public class ConfigurationTable<T>
