@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Galsavel.Sinapsis.Core.Audit;
-using Galsavel.Sinapsis.Core.Domain.IFF;
 using Galsavel.Sinapsis.Core.Domain.RALLANO;
 using Galsavel.Sinapsis.Core.Infrastructure;
 using Galsavel.Sinapsis.Services.Proxies;

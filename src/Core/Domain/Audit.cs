@@ -1,5 +1,3 @@
-using System;
-
 namespace Galsavel.Sinapsis.Core.Domain.Audit
 {
     public class AuditEntity<T>

@@ -1,4 +1,3 @@
-using System;
 using Galsavel.Sinapsis.Core.Domain.IFF;
 
 namespace Galsavel.Sinapsis.Core.Domain.RALLANO
