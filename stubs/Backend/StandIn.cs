@@ -31,7 +31,10 @@ namespace Galsavel.Sinapsis.Backend
                     context.Response.StatusCode = StatusCodes.Status401Unauthorized;
                 }
             });
-            app.MapGet("/{resource}/log", (string resource) => Results.Text(store.Log(resource).ToJsonString(), "application/json"));
+            app.MapGet("/{resource}/log", (string resource) =>
+            {
+                lock (store) return Results.Text(store.Log(resource).ToJsonString(), "application/json");
+            });
             app.MapPost("/{resource}/{operation}", async (string resource, string operation, HttpRequest request) =>
             {
                 var arguments = await JsonNode.ParseAsync(request.Body) as JsonObject ?? new JsonObject();
