@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
@@ -20,6 +21,7 @@ namespace Galsavel.Sinapsis.Services.Proxies
     public abstract class ProxyBase
     {
         private static readonly HttpMessageHandler handler = new SocketsHttpHandler();
+        private static readonly ConcurrentDictionary<int, JsonSerializerOptions> optionsByDepth = new ConcurrentDictionary<int, JsonSerializerOptions>();
 
         private readonly bool useCredentials;
 
@@ -44,23 +46,17 @@ namespace Galsavel.Sinapsis.Services.Proxies
         public TimeSpan sendTimeout { get; set; }
         public TimeSpan receiveTimeout { get; set; }
 
-        protected async Task Call(string operation, object arguments)
-        {
-            using (var client = CreateClient())
-            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: JsonOptions())))
-            {
-                await EnsureSuccess(operation, response);
-            }
-        }
+        protected Task Call(string operation, object arguments) => Call<object>(operation, arguments);
 
         protected async Task<TResult> Call<TResult>(string operation, object arguments)
         {
+            var options = JsonOptions();
             using (var client = CreateClient())
-            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: JsonOptions())))
+            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: options)))
             {
                 await EnsureSuccess(operation, response);
                 var text = await response.Content.ReadAsStringAsync();
-                return string.IsNullOrEmpty(text) ? default : JsonSerializer.Deserialize<TResult>(text, JsonOptions());
+                return string.IsNullOrEmpty(text) ? default : JsonSerializer.Deserialize<TResult>(text, options);
             }
         }
 
@@ -77,12 +73,9 @@ namespace Galsavel.Sinapsis.Services.Proxies
             return client;
         }
 
-        private JsonSerializerOptions JsonOptions()
-        {
-            var options = new JsonSerializerOptions { Converters = { new XElementConverter() } };
-            if (maxDepth > 0) options.MaxDepth = maxDepth;
-            return options;
-        }
+        // One set of options per depth limit, so that the serializer's type metadata is built once.
+        private JsonSerializerOptions JsonOptions() => optionsByDepth.GetOrAdd(Math.Max(maxDepth, 0), depth =>
+            new JsonSerializerOptions { MaxDepth = depth, Converters = { new XElementConverter() } });
 
         private static async Task EnsureSuccess(string operation, HttpResponseMessage response)
         {
