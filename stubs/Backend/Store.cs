@@ -25,8 +25,8 @@ namespace Galsavel.Sinapsis.Backend
             lock (this)
             {
                 var stored = Records(resource);
-                var element = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && (a.Value is JsonObject || a.Value is JsonArray))
-                    .Select(a => a.Value).FirstOrDefault();
+                var given = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions").Select(a => a.Value).ToList();
+                var element = given.FirstOrDefault(v => v is JsonObject || v is JsonArray);
                 var items = element is JsonArray list ? list.OfType<JsonObject>().ToList() : element is JsonObject one ? new List<JsonObject> { one } : null;
                 if (Logged.Contains(operation)) items = null;
 
@@ -62,8 +62,7 @@ namespace Galsavel.Sinapsis.Backend
                     return formulas.TryGetValue(resource, out var formula) ? new JsonObject { ["FormulaText"] = formula?.DeepClone() } : null;
                 }
 
-                var criteria = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions" && a.Value is JsonValue && !IsEmpty(a.Value))
-                    .Select(a => a.Value).ToList();
+                var criteria = given.Where(v => v is JsonValue && !IsEmpty(v)).ToList();
                 if (operation == "Get" && criteria.Count == 1)
                 {
                     return stored.FirstOrDefault(r => Same(r.First().Value, criteria[0]))?.DeepClone();
