@@ -34,6 +34,12 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             return JsonNode.Parse(await client.GetStringAsync(EndPoint(resource) + "/log")).AsArray();
         }
 
+        /// <summary>
+        /// The arguments of the one call of that operation which the stand-in logged with that id.
+        /// </summary>
+        public async Task<JsonObject> Logged(string resource, string operation, Guid id) =>
+            Assert.Single(await Log(resource), e => (string)e["Operation"] == operation && e["Arguments"].ToJsonString().Contains(id.ToString()))["Arguments"].AsObject();
+
         public async Task InitializeAsync()
         {
             app = StandIn.Create(new[] { "--urls", "http://127.0.0.1:0", "--Credentials:User=" + User, "--Credentials:Password=" + Password, "--Logging:LogLevel:Default=Warning" });

@@ -1,4 +1,3 @@
-using System.Text.Json.Nodes;
 using System.Xml.Linq;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Bidding;
@@ -17,10 +16,6 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
         public BiddingTests(BackendFixture backend) => this.backend = backend;
 
-        // The arguments of the call the stand-in logged for this operation with this id.
-        private async Task<JsonObject> Logged(string resource, string operation, Guid id) =>
-            (await backend.Log(resource)).Select(e => e.AsObject())
-                .Single(e => (string)e["Operation"] == operation && e["Arguments"].ToJsonString().Contains(id.ToString()))["Arguments"].AsObject();
 
         [Fact]
         public async Task BiddingService_keeps_a_bidding_and_exports_it()
@@ -36,7 +31,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             Assert.Single((await service.GetListByOtherValues(log, bidding.BiddingID, Guid.Empty, "2025")).Data);
 
             await service.ExportBidding(log, bidding.BiddingID, "buyer@example.com");
-            Assert.Equal("buyer@example.com", (string)(await Logged("Bidding", "ExportBidding", bidding.BiddingID))["email"]);
+            Assert.Equal("buyer@example.com", (string)(await backend.Logged("Bidding", "ExportBidding", bidding.BiddingID))["email"]);
 
             await service.Delete(log, stored);
             Assert.Null(await service.Get(log, bidding.BiddingID));
@@ -108,13 +103,13 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             var bidding = Guid.NewGuid();
 
             await service.CargueArchivo(log, new List<XElement> { new XElement("Row", new XAttribute("Code", "P-1"), "12") }, bidding, true, "buyer@example.com");
-            Assert.Equal("<Row Code=\"P-1\">12</Row>", (string)(await Logged("BiddingProduct", "CargueArchivo", bidding))["xmlElements"][0]);
+            Assert.Equal("<Row Code=\"P-1\">12</Row>", (string)(await backend.Logged("BiddingProduct", "CargueArchivo", bidding))["xmlElements"][0]);
 
             await service.GenerateExcel(log, bidding, "buyer@example.com", new[] { new TypeSaleTax<Guid> { TypeSaleTaxName = "VAT", TypeSaleTaxPercent = 19 } });
-            Assert.Equal(19, (decimal)(await Logged("BiddingProduct", "GenerateExcel", bidding))["listtax"][0]["TypeSaleTaxPercent"]);
+            Assert.Equal(19, (decimal)(await backend.Logged("BiddingProduct", "GenerateExcel", bidding))["listtax"][0]["TypeSaleTaxPercent"]);
 
             await service.EditQuantityProducts(log, new Dictionary<string, object> { [bidding.ToString()] = 7 });
-            Assert.Equal(7, (int)(await Logged("BiddingProduct", "EditQuantityProducts", bidding))["dic"][bidding.ToString()]);
+            Assert.Equal(7, (int)(await backend.Logged("BiddingProduct", "EditQuantityProducts", bidding))["dic"][bidding.ToString()]);
         }
 
         [Fact]
@@ -132,7 +127,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             Assert.Single((await service.GetListOffersToSupplier(supplier.SupplierID, Guid.Empty, null)).Data);
 
             Assert.False(await service.IsRehabilitateOfferToSupplier(log, link.BiddingSupplierID));
-            await Logged("BiddingSupplier", "IsRehabilitateOfferToSupplier", link.BiddingSupplierID);
+            await backend.Logged("BiddingSupplier", "IsRehabilitateOfferToSupplier", link.BiddingSupplierID);
         }
 
         [Fact]
@@ -152,7 +147,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             await service.UpdateBiddingWorkDataIndividualProduct(log, product);
             await service.DeleteBiddingWorkDataIndividualProduct(log, product);
             foreach (var operation in new[] { "Insert", "Update", "Delete" })
-                await Logged("BiddingWorkData", operation + "BiddingWorkDataIndividualProduct", product.BiddingProductID);
+                await backend.Logged("BiddingWorkData", operation + "BiddingWorkDataIndividualProduct", product.BiddingProductID);
         }
 
         [Fact]
@@ -196,11 +191,11 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             await service.RehabilitateMassiveAwardProduct(log, file, bidding, true);
             await service.DeleteOfferSupplier(log, bidding.ToString());
 
-            Assert.Equal(Guid.Empty.ToString(), (string)(await Logged("BiddinOfferSupplier", "AwardAutomaticProcess", bidding))["BiddingProductID"]);
-            Assert.True((bool)(await Logged("BiddinOfferSupplier", "RehabilitateMassiveAwardProduct", bidding))["IsSimulated"]);
-            Assert.Equal(3, (decimal)(await Logged("BiddinOfferSupplier", "MakeOfferFromGrid", bidding))["model"]["Quantity"]);
+            Assert.Equal(Guid.Empty.ToString(), (string)(await backend.Logged("BiddinOfferSupplier", "AwardAutomaticProcess", bidding))["BiddingProductID"]);
+            Assert.True((bool)(await backend.Logged("BiddinOfferSupplier", "RehabilitateMassiveAwardProduct", bidding))["IsSimulated"]);
+            Assert.Equal(3, (decimal)(await backend.Logged("BiddinOfferSupplier", "MakeOfferFromGrid", bidding))["model"]["Quantity"]);
             foreach (var operation in new[] { "GenerateOfferTemplate", "MakeSupplierOffer", "GenerateExcelAwardMassive", "GenerateProductQualityMassive", "GenerateRehabilitateMassive", "UpdateMassiveProductQuality", "UpdateMassiveAwardProduct", "UpdateMassiveChangeQuantity", "DeleteOfferSupplier" })
-                await Logged("BiddinOfferSupplier", operation, bidding);
+                await backend.Logged("BiddinOfferSupplier", operation, bidding);
         }
 
         [Fact]

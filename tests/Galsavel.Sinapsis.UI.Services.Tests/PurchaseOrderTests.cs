@@ -1,4 +1,3 @@
-using System.Text.Json.Nodes;
 using System.Xml.Linq;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Domain.Contract;
@@ -16,8 +15,6 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
         public PurchaseOrderTests(BackendFixture backend) => this.backend = backend;
 
-        private async Task<JsonNode> Logged(string resource, string operation, Guid id) =>
-            Assert.Single(await backend.Log(resource), e => e["Operation"].GetValue<string>() == operation && e["Arguments"].ToJsonString().Contains(id.ToString()));
 
         [Fact]
         public async Task PurchaseOrderService_keeps_orders_and_confirms_them_with_xml_rows()
@@ -31,7 +28,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
             var rows = new List<XElement> { new XElement("Row", new XAttribute("Sku", "A-7"), new XElement("Quantity", 3)) };
             await service.ConfirmPurchaseOrder(log, rows, order.PurchaseOrderID, Guid.NewGuid(), "Urgent");
-            var sent = (await Logged("PurchaseOrder", "ConfirmPurchaseOrder", order.PurchaseOrderID))["Arguments"];
+            var sent = await backend.Logged("PurchaseOrder", "ConfirmPurchaseOrder", order.PurchaseOrderID);
             Assert.Equal(rows[0].ToString(), sent["xmlElements"][0].GetValue<string>());
             Assert.Equal("Urgent", sent["Reason"].GetValue<string>());
         }
@@ -49,10 +46,10 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
             var supplier = Guid.NewGuid();
             await service.GetProductsForPurchaseOrder(log, supplier, Guid.NewGuid(), "buyer@example.com");
-            await Logged("PurchaseOrderProduct", "GetProductsForPurchaseOrder", supplier);
+            await backend.Logged("PurchaseOrderProduct", "GetProductsForPurchaseOrder", supplier);
             var upload = Guid.NewGuid();
             Assert.Null(await service.CargueArchivoAsync(log, new List<XElement> { new XElement("Row", "x") }, upload));
-            await Logged("PurchaseOrderProduct", "CargueArchivo", upload);
+            await backend.Logged("PurchaseOrderProduct", "CargueArchivo", upload);
         }
 
         [Fact]
@@ -67,7 +64,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
             var user = Guid.NewGuid();
             await service.SendProductsfromSupplier(log, "supplier@example.com", new List<PurchaseOrderProductDetail<Guid>> { detail }, false, user);
-            Assert.Equal(detail.PurchaseOrderProductDetailID.ToString(), (await Logged("PurchaseOrderProductDetail", "SendProductsfromSupplier", user))["Arguments"]["products"][0]["PurchaseOrderProductDetailID"].GetValue<string>());
+            Assert.Equal(detail.PurchaseOrderProductDetailID.ToString(), (await backend.Logged("PurchaseOrderProductDetail", "SendProductsfromSupplier", user))["products"][0]["PurchaseOrderProductDetailID"].GetValue<string>());
         }
 
         [Fact]
