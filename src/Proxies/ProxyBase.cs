@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -51,8 +50,10 @@ namespace Galsavel.Sinapsis.Services.Proxies
         protected async Task<TResult> Call<TResult>(string operation, object arguments)
         {
             var options = JsonOptions();
+            // The arguments are written when the call is made, before it first waits, so that a caller may change them then.
+            using (var content = new StringContent(JsonSerializer.Serialize(arguments, options), Encoding.UTF8, "application/json"))
             using (var client = CreateClient())
-            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, JsonContent.Create(arguments, options: options)))
+            using (var response = await client.PostAsync(EndPointService.TrimEnd('/') + "/" + operation, content))
             {
                 await EnsureSuccess(operation, response);
                 var text = await response.Content.ReadAsStringAsync();
@@ -94,7 +95,7 @@ namespace Galsavel.Sinapsis.Services.Proxies
     {
         public override XElement Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => XElement.Parse(reader.GetString());
 
-        public override void Write(Utf8JsonWriter writer, XElement value, JsonSerializerOptions options) => writer.WriteStringValue(value.ToString());
+        public override void Write(Utf8JsonWriter writer, XElement value, JsonSerializerOptions options) => writer.WriteStringValue(value.ToString(SaveOptions.DisableFormatting));
     }
 
     /// <summary>

@@ -43,10 +43,12 @@ namespace Galsavel.Sinapsis.Backend
                 }
                 if (items != null && (operation.StartsWith("Update") || operation.StartsWith("Edit")))
                 {
+                    // The values the call gives are written over the stored record; where it gives null, the stored value stays.
                     foreach (var item in items)
                     {
-                        var index = stored.FindIndex(r => SameKey(r, item));
-                        if (index >= 0) stored[index] = (JsonObject)item.DeepClone();
+                        var record = stored.Find(r => SameKey(r, item));
+                        if (record == null) continue;
+                        foreach (var value in item.Where(v => v.Value != null)) record[value.Key] = value.Value.DeepClone();
                     }
                     return null;
                 }
@@ -62,22 +64,26 @@ namespace Galsavel.Sinapsis.Backend
                     return formulas.TryGetValue(resource, out var formula) ? new JsonObject { ["FormulaText"] = formula?.DeepClone() } : null;
                 }
 
-                var criteria = given.Where(v => v is JsonValue && !IsEmpty(v)).ToList();
-                if (operation == "Get" && criteria.Count == 1)
+                // The values of a list argument are criteria like the single ones.
+                var criteria = given.SelectMany(v => v is JsonArray list ? list.AsEnumerable() : new[] { v }).Where(v => v is JsonValue && !IsEmpty(v)).ToList();
+                var single = operation == "Get" || FirstOne.Contains(operation);
+                if (single || !Logged.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
                 {
-                    return stored.FirstOrDefault(r => Same(r.First().Value, criteria[0]))?.DeepClone();
-                }
-                if (!Logged.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
-                {
-                    var found = new JsonArray(stored.Where(r => criteria.All(c => Holds(r, c))).Select(r => r.DeepClone()).ToArray());
-                    if (FirstOne.Contains(operation)) return found.FirstOrDefault()?.DeepClone();
+                    // A read of one record by an empty key finds none; Get finds the record by its key.
+                    var found = new JsonArray(stored.Where(r => !(single && given.Any(IsEmpty)) && (operation == "Get" ? Same(r.First().Value, criteria[0]) : criteria.All(c => Holds(r, c))))
+                        .Select(r => r.DeepClone()).ToArray());
+                    // A read that finds nothing is kept in the log too, so that what was asked can be read back.
+                    if (found.Count == 0) Keep();
+                    if (single) return found.FirstOrDefault()?.DeepClone();
                     if (PlainList.Contains(operation)) return found;
                     if (KeyAndList.Contains(operation)) return new JsonObject { ["Key"] = null, ["Value"] = found };
                     return new JsonObject { ["Data"] = found };
                 }
 
-                Log(resource).Add(new JsonObject { ["Operation"] = operation, ["Arguments"] = arguments.DeepClone() });
+                Keep();
                 return null;
+
+                void Keep() => Log(resource).Add(new JsonObject { ["Operation"] = operation, ["Arguments"] = arguments.DeepClone() });
             }
         }
 
@@ -104,13 +110,16 @@ namespace Galsavel.Sinapsis.Backend
         private static bool IsEmpty(JsonNode value) =>
             value == null || (value.GetValueKind() == JsonValueKind.String && (value.GetValue<string>() == "" || value.GetValue<string>() == Guid.Empty.ToString()));
 
-        // Whether the record holds the value anywhere: the same flag, or a text that contains it.
-        private static bool Holds(JsonNode node, JsonNode value)
+        // Whether the record holds the value: the same flag among its own, or an id or text anywhere in it.
+        private static bool Holds(JsonObject record, JsonNode value) =>
+            value.GetValueKind() is JsonValueKind.True or JsonValueKind.False ? record.Any(p => Same(p.Value, value)) : Contains(record, value);
+
+        private static bool Contains(JsonNode node, JsonNode value)
         {
             switch (node)
             {
-                case JsonObject obj: return obj.Any(p => Holds(p.Value, value));
-                case JsonArray array: return array.Any(n => Holds(n, value));
+                case JsonObject obj: return obj.Any(p => Contains(p.Value, value));
+                case JsonArray array: return array.Any(n => Contains(n, value));
                 case JsonValue leaf when leaf.GetValueKind() == JsonValueKind.String && value.GetValueKind() == JsonValueKind.String:
                     return leaf.GetValue<string>().Contains(value.GetValue<string>(), StringComparison.OrdinalIgnoreCase);
                 case JsonValue leaf: return Same(leaf, value);

@@ -45,7 +45,9 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             await menuRoles.Update(log, menuRole);
             Assert.True((await menuRoles.Get(log, menuRole.MenuRoleID)).MenuRoleVisible);
             Assert.Contains((await menuRoles.GetList(log)).Data, m => m.MenuRoleID == menuRole.MenuRoleID);
-            Assert.Empty(await menuRoles.GetMenuRoleRbyRole(log, Guid.NewGuid(), true));
+            var role = Guid.NewGuid();
+            Assert.Empty(await menuRoles.GetMenuRoleRbyRole(log, role, true));
+            await backend.Logged("MenuRole", "GetMenuRoleRbyRole", role);
 
             await menuRoles.Delete(log, menuRole);
             await menus.Delete(log, menu);

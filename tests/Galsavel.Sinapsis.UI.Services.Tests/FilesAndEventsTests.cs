@@ -16,9 +16,9 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
         public FilesAndEventsTests(BackendFixture backend) => this.backend = backend;
 
-        private FileManagerService Files() => new FileManagerService(
+        private FileManagerService Files(string auditHost = "127.0.0.1") => new FileManagerService(
             new FileManagerConfig { FxGetUrlFileManager = backend.Url, FxFileManager = "FileManager", ContainerName = "contracts" },
-            backend.EndPoint("AuditEntity"), backend.Config());
+            backend.EndPoint("AuditEntity").Replace("127.0.0.1", auditHost), backend.Config());
 
         private static FileDescriptor File(string container, Guid folder, string name, params byte[] data) =>
             new FileDescriptor { ContainerName = container, IdFolder = folder, FileName = name, FileData = data };
@@ -55,22 +55,28 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
         }
 
         [Fact]
-        public async Task The_audit_of_an_upload_and_a_deletion_gets_the_descriptor_without_its_bytes()
+        public async Task The_audits_of_uploads_and_a_deletion_get_each_file_without_its_bytes()
         {
-            using var service = Files();
-            var name = Guid.NewGuid() + ".pdf";
-            await service.Add(new AuditLog(), File("bids", Guid.NewGuid(), name, 1));
-            await service.Delete(new AuditLog(), File("bids", Guid.NewGuid(), name, 1));
+            // The audits go to another host name than the files, so that they wait for a connection of their own.
+            using var service = Files("localhost");
+            var first = Guid.NewGuid() + ".pdf";
+            var second = Guid.NewGuid() + ".pdf";
+            var file = File("bids", Guid.NewGuid(), first, 1);
+            await service.Add(new AuditLog(), file);
+            file.FileName = second;
+            file.FileData = new byte[] { 2 };
+            await service.Add(new AuditLog(), file);
+            await service.Delete(new AuditLog(), file);
 
             // The service does not wait for its audits.
             JsonNode[] audits = null;
             for (var i = 0; i < 100; i++)
             {
-                audits = (await backend.Log("AuditEntity")).Where(e => (string)e["Arguments"]["file"]?["FileName"] == name).ToArray();
-                if (audits.Length == 2) break;
+                audits = (await backend.Log("AuditEntity")).Where(e => (string)e["Arguments"]["file"]?["FileName"] is string name && (name == first || name == second)).ToArray();
+                if (audits.Length == 3) break;
                 await Task.Delay(50);
             }
-            Assert.Equal(2, audits.Length);
+            Assert.Equal(new[] { first, second, second }.OrderBy(n => n), audits.Select(a => (string)a["Arguments"]["file"]["FileName"]).OrderBy(n => n));
             Assert.All(audits, a => Assert.Equal("DoAudit", (string)a["Operation"]));
             Assert.All(audits, a => Assert.Null(a["Arguments"]["file"]["FileData"]));
         }

@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using Galsavel.Sinapsis.Core.Audit;
 using Galsavel.Sinapsis.Core.Data;
 using Galsavel.Sinapsis.Core.Domain.PurchasePlanning;
@@ -61,17 +62,20 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
             await ((IHistoricalConsumptionNoSQLService)service).Add(log, consumption);
 
-            var all = await service.GetAll(new List<object> { "2024" });
-            Assert.Contains(all.Value, h => h.HistoricalConsumptionID == consumption.HistoricalConsumptionID);
-            Assert.NotEmpty(await service.GetAverageData(new List<object> { "2024" }));
+            var held = new List<object> { consumption.HistoricalConsumptionID.ToString() };
+            Assert.Contains((await service.GetAll(held)).Value, h => h.HistoricalConsumptionID == consumption.HistoricalConsumptionID);
+            Assert.Empty((await service.GetAll(new List<object> { "no-such-text" })).Value);
+            Assert.NotEmpty(await service.GetAverageData(held));
         }
 
         [Fact]
-        public async Task DashboardService_reads_a_chart_as_a_grid()
+        public async Task DashboardService_asks_the_backend_for_the_chart()
         {
             using var service = new DashboardService(backend.EndPoint("Dashboard"), backend.Config());
 
-            Assert.NotNull((await service.GetGraphic(log, new GraficaDashboardAdmin())).Data);
+            Assert.Empty((await service.GetGraphic(log, new GraficaDashboardAdmin())).Data);
+            var asked = Assert.Single(await backend.Log("Dashboard"), e => (string)e["Operation"] == "GetGraphic");
+            Assert.IsType<JsonObject>(asked["Arguments"]["grafica"]);
         }
     }
 }

@@ -24,12 +24,13 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
 
             var order = await service.Add(log, new PurchaseOrder<Guid> { PurchaseOrderName = "PO-1", Contract = contract, isexcel = true });
             Assert.Contains(service.ContractProductList, o => o.PurchaseOrderID == order.PurchaseOrderID);
+            await service.Update(log, new PurchaseOrder<Guid> { PurchaseOrderID = order.PurchaseOrderID, URI = "orders/PO-1" });
             Assert.Equal("PO-1", Assert.Single((await service.GetListParent(log, contract.ContractID)).Data).PurchaseOrderName);
 
             var rows = new List<XElement> { new XElement("Row", new XAttribute("Sku", "A-7"), new XElement("Quantity", 3)) };
             await service.ConfirmPurchaseOrder(log, rows, order.PurchaseOrderID, Guid.NewGuid(), "Urgent");
             var sent = await backend.Logged("PurchaseOrder", "ConfirmPurchaseOrder", order.PurchaseOrderID);
-            Assert.Equal(rows[0].ToString(), sent["xmlElements"][0].GetValue<string>());
+            Assert.Equal(rows[0].ToString(SaveOptions.DisableFormatting), sent["xmlElements"][0].GetValue<string>());
             Assert.Equal("Urgent", sent["Reason"].GetValue<string>());
         }
 
