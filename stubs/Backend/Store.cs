@@ -70,7 +70,8 @@ namespace Galsavel.Sinapsis.Backend
                 if (single || !Logged.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
                 {
                     // A read of one record by an empty key finds none; Get finds the record by its key.
-                    var found = new JsonArray(stored.Where(r => !(single && given.Any(IsEmpty)) && (operation == "Get" ? Same(r.First().Value, criteria[0]) : criteria.All(c => Holds(r, c))))
+                    var candidates = single && given.Any(IsEmpty) ? new List<JsonObject>() : stored;
+                    var found = new JsonArray(candidates.Where(r => operation == "Get" ? Same(r.First().Value, criteria[0]) : criteria.All(c => Holds(r, c)))
                         .Select(r => r.DeepClone()).ToArray());
                     // A read that finds nothing is kept in the log too, so that what was asked can be read back.
                     if (found.Count == 0) Keep();
