@@ -2,8 +2,9 @@
 // It knows no entity type: it keeps JSON records in memory per resource (the first path segment)
 // and works out each call from the operation's name and its arguments. The business logic of the
 // real backend is not rebuilt: operations it does not store or read, and reads that find nothing,
-// are kept in the resource's log, which GET {resource}/log returns. The serverless functions (FileManager, RegActivity: see
-// Functions.cs) get no credentials from their settings, so their routes are served without the Basic check.
+// are kept in the resource's log, which GET {resource}/log returns. The serverless functions
+// (FileManager, RegActivity: see Functions.cs) get no credentials from their settings, so their
+// routes are served without the Basic check.
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json.Nodes;
