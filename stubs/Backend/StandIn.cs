@@ -1,10 +1,11 @@
 // Stand-in for the Sinapsis backend services and their serverless functions, which can't be had.
 // It knows no entity type: it keeps JSON records in memory per resource (the first path segment)
-// and works out each call from the operation's name and its arguments. The business logic of the
-// real backend is not rebuilt: operations it does not store or read, and reads that find nothing,
-// are kept in the resource's log, which GET {resource}/log returns. The serverless functions
-// (FileManager, RegActivity: see Functions.cs) get no credentials from their settings, so their
-// routes are served without the Basic check.
+// and works out each call from the operation's name and its arguments; a read matches a given flag
+// in the record's own flag whose name ends with the flag's name, and uses no flag that names none.
+// The business logic of the real backend is not rebuilt: operations it does not store or read, and
+// reads that find nothing, are kept in the resource's log, which GET {resource}/log returns. The
+// serverless functions (FileManager, RegActivity: see Functions.cs) get no credentials from their
+// settings, so their routes are served without the Basic check.
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json.Nodes;

@@ -25,8 +25,8 @@ namespace Galsavel.Sinapsis.Backend
             lock (this)
             {
                 var stored = Records(resource);
-                var given = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions").Select(a => a.Value).ToList();
-                var element = given.FirstOrDefault(v => v is JsonObject || v is JsonArray);
+                var given = arguments.Where(a => a.Key != "auditLog" && a.Key != "gridOptions").ToList();
+                var element = given.Select(a => a.Value).FirstOrDefault(v => v is JsonObject || v is JsonArray);
                 var items = element is JsonArray list ? list.OfType<JsonObject>().ToList() : element is JsonObject one ? new List<JsonObject> { one } : null;
                 if (Logged.Contains(operation)) items = null;
 
@@ -65,13 +65,14 @@ namespace Galsavel.Sinapsis.Backend
                 }
 
                 // The values of a list argument are criteria like the single ones.
-                var criteria = given.SelectMany(v => v is JsonArray list ? list.AsEnumerable() : new[] { v }).Where(v => v is JsonValue && !IsEmpty(v)).ToList();
+                var criteria = given.SelectMany(a => a.Value is JsonArray list ? list.Select(v => (Name: a.Key, Value: v)) : new[] { (Name: a.Key, a.Value) })
+                    .Where(c => c.Value is JsonValue && !IsEmpty(c.Value)).ToList();
                 var single = operation == "Get" || FirstOne.Contains(operation);
                 if (single || !Logged.Contains(operation) && (operation.StartsWith("Get") || operation.Contains("List") || operation.Contains("By")))
                 {
                     // A read of one record by an empty key finds none; Get finds the record by its key.
-                    var candidates = single && given.Any(IsEmpty) ? new List<JsonObject>() : stored;
-                    var found = new JsonArray(candidates.Where(r => operation == "Get" ? Same(r.First().Value, criteria[0]) : criteria.All(c => Holds(r, c)))
+                    var candidates = single && given.Any(a => IsEmpty(a.Value)) ? new List<JsonObject>() : stored;
+                    var found = new JsonArray(candidates.Where(r => operation == "Get" ? Same(r.First().Value, criteria[0].Value) : criteria.All(c => Holds(r, c.Name, c.Value)))
                         .Select(r => r.DeepClone()).ToArray());
                     // A read that finds nothing is kept in the log too, so that what was asked can be read back.
                     if (found.Count == 0) Keep();
@@ -111,9 +112,16 @@ namespace Galsavel.Sinapsis.Backend
         private static bool IsEmpty(JsonNode value) =>
             value == null || (value.GetValueKind() == JsonValueKind.String && (value.GetValue<string>() == "" || value.GetValue<string>() == Guid.Empty.ToString()));
 
-        // Whether the record holds the value: the same flag among its own, or an id or text anywhere in it.
-        private static bool Holds(JsonObject record, JsonNode value) =>
-            value.GetValueKind() is JsonValueKind.True or JsonValueKind.False ? record.Any(p => Same(p.Value, value)) : Contains(record, value);
+        // Whether the record holds the value: an id or text anywhere in it, or a flag in its own flag whose name ends
+        // with the flag's name (the one of that very name first); a flag that names none of its own is not used.
+        private static bool Holds(JsonObject record, string name, JsonNode value)
+        {
+            if (!IsFlag(value)) return Contains(record, value);
+            var own = record.Where(p => IsFlag(p.Value) && p.Key.EndsWith(name, StringComparison.OrdinalIgnoreCase)).OrderBy(p => p.Key.Length).FirstOrDefault();
+            return own.Key == null || Same(own.Value, value);
+        }
+
+        private static bool IsFlag(JsonNode value) => value?.GetValueKind() is JsonValueKind.True or JsonValueKind.False;
 
         private static bool Contains(JsonNode node, JsonNode value)
         {

@@ -73,9 +73,10 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             using var service = new CompanySupplierService(backend.EndPoint("CompanySupplier"), backend.Config());
             var company = new Company<Guid> { CompanyID = Guid.NewGuid() };
 
-            var link = await service.Add(log, new CompanySupplier<Guid> { Company = company, Supplier = new Supplier<Guid> { SupplierID = Guid.NewGuid() }, CompanySupplierState = true });
+            var link = await service.Add(log, new CompanySupplier<Guid> { Company = company, Supplier = new Supplier<Guid> { SupplierID = Guid.NewGuid() }, CompanySupplierState = true, IsActive = true });
             Assert.Equal(link.CompanySupplierID, Assert.Single((await service.GetSupplierActiveByCategory(log, company.CompanyID)).Data).CompanySupplierID);
             Assert.Contains((await service.GetCompanySupplierByState(log, true)).Data, s => s.CompanySupplierID == link.CompanySupplierID);
+            Assert.DoesNotContain((await service.GetCompanySupplierByState(log, false)).Data, s => s.CompanySupplierID == link.CompanySupplierID);
             Assert.Equal((await service.GetList(log)).Data.First().CompanySupplierID, (await service.GetFirst(log)).CompanySupplierID);
 
             link.CompanySupplierState = false;
