@@ -69,11 +69,11 @@ namespace Galsavel.Sinapsis.UI.Services
         /// <returns>Task&lt;AuditEntity&lt;T&gt;&gt;.</returns>
         public async Task<AuditEntity<Guid>> Add(AuditLog auditLog, AuditEntity<Guid> element)
         {
-            // Add sends only the name. AuditEntityAdvanceApply is sent by Update but not here, so
-            // its value on element is dropped when adding.
+            // Add sends the name and AuditEntityAdvanceApply; the ID is left to the backend.
             var tmp = new AuditEntity<Guid>
             {
                 AuditEntityName = element.AuditEntityName,
+                AuditEntityAdvanceApply = element.AuditEntityAdvanceApply,
             };
 
             return await this._proxy.Add(auditLog, tmp);

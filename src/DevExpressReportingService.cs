@@ -4,6 +4,7 @@ using Galsavel.Sinapsis.UI.Services.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace Galsavel.Sinapsis.UI.Services
 {
@@ -17,21 +18,25 @@ namespace Galsavel.Sinapsis.UI.Services
         #region Method
 
         /// <summary>
-        /// These four fields are static, so all instances share one set of values and the latest
-        /// setter call wins.
+        /// These four values are static, so reports can read them without an instance, and each is
+        /// kept per asynchronous flow, so concurrent requests do not see one another's values.
         /// </summary>
-        public static PurchaseOrder<Guid> MyPurchaseOrder;
-        public static List<PurchaseOrderProduct<Guid>> MyListPurchaseOrderProduct;
-        public static Contract<Guid> MyContract;
-        public static List<ContractProduct<Guid>> MyListContractProduct;
+        private static readonly AsyncLocal<PurchaseOrder<Guid>> purchaseOrder = new AsyncLocal<PurchaseOrder<Guid>>();
+        private static readonly AsyncLocal<List<PurchaseOrderProduct<Guid>>> listPurchaseOrderProduct = new AsyncLocal<List<PurchaseOrderProduct<Guid>>>();
+        private static readonly AsyncLocal<Contract<Guid>> contract = new AsyncLocal<Contract<Guid>>();
+        private static readonly AsyncLocal<List<ContractProduct<Guid>>> listContractProduct = new AsyncLocal<List<ContractProduct<Guid>>>();
+        public static PurchaseOrder<Guid> MyPurchaseOrder { get { return purchaseOrder.Value; } set { purchaseOrder.Value = value; } }
+        public static List<PurchaseOrderProduct<Guid>> MyListPurchaseOrderProduct { get { return listPurchaseOrderProduct.Value; } set { listPurchaseOrderProduct.Value = value; } }
+        public static Contract<Guid> MyContract { get { return contract.Value; } set { contract.Value = value; } }
+        public static List<ContractProduct<Guid>> MyListContractProduct { get { return listContractProduct.Value; } set { listContractProduct.Value = value; } }
 
         #endregion
 
  
         #region FIELDs
         /// <summary>
-        /// Each new instance resets all four shared values to empty objects, discarding anything
-        /// set through an earlier instance.
+        /// Each new instance resets the four values of its flow to empty objects, discarding anything
+        /// set through an earlier instance in that flow.
         /// </summary>
         public DevExpressReportingService()
             : base()
@@ -61,8 +66,8 @@ namespace Galsavel.Sinapsis.UI.Services
         }
 
         /// <summary>
-        /// Returns the shared list itself, not a copy, so changes made by a caller are seen by
-        /// every other reader.
+        /// Returns the kept list itself, not a copy, so changes made by a caller are seen by
+        /// every other reader in the same flow.
         /// </summary>
         public static List<PurchaseOrderProduct<Guid>> ReturnMyListPurchaseOrderProduct()
         {

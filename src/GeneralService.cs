@@ -8,9 +8,12 @@ namespace Galsavel.Sinapsis.UI.Services
 {
     public class GeneralService : IGeneralService, System.IDisposable
     {
-        public GeneralService() { }
+        private readonly string _password;
+
+        /// <param name="password">The workbook password, from the host's settings.</param>
+        public GeneralService(string password) { _password = password; }
         /// <summary>
-        /// Reads the workbook from stream and returns it re-saved with a fixed password. stream
+        /// Reads the workbook from stream and returns it re-saved with the password given. stream
         /// must hold a valid package. Although it is marked async, nothing is awaited, so it runs
         /// synchronously.
         /// </summary>
@@ -18,7 +21,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             using (ExcelPackage package = new ExcelPackage(stream))
             {
-                return package.GetAsByteArray("password");
+                return package.GetAsByteArray(_password);
             }
         }
 

@@ -44,13 +44,14 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<PurchaseOrderProduct<Guid>> Add(AuditLog auditLog, PurchaseOrderProduct<Guid> element)
         {
-            // Add sends only the product, quantity and comment. The ID and the parent
-            // PurchaseOrder on element are dropped, so they never reach the proxy on Add.
+            // Add sends the product, quantity, comment and parent PurchaseOrder. The ID on element
+            // is dropped, so it never reaches the proxy on Add.
             var target = new PurchaseOrderProduct<Guid>()
             {
                 Product = element.Product,
                 PurchaseOrderProductQuantity = element.PurchaseOrderProductQuantity,
-                PurchaseOrderProductComment = element.PurchaseOrderProductComment
+                PurchaseOrderProductComment = element.PurchaseOrderProductComment,
+                PurchaseOrder = element.PurchaseOrder
             };
 
             return await _proxy.Add(auditLog, target);
@@ -58,7 +59,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task Update(AuditLog auditLog, PurchaseOrderProduct<Guid> element)
         {
-            // Unlike Add, this copies the ID and the parent PurchaseOrder as well.
+            // Unlike Add, this copies the ID as well.
             var target = new PurchaseOrderProduct<Guid>()
             {
                 PurchaseOrderProductID = element.PurchaseOrderProductID,

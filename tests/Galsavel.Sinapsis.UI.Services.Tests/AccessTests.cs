@@ -91,10 +91,11 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             using var entities = new AuditEntityService(backend.EndPoint("AuditEntity"), backend.Config());
             using var companies = new AuditEntityCompanyService(backend.EndPoint("AuditEntityCompany"), backend.Config());
 
-            var entity = await entities.Add(log, new AuditEntity<Guid> { AuditEntityName = "Bidding" });
-            entity.AuditEntityAdvanceApply = true;
-            await entities.Update(log, entity);
+            var entity = await entities.Add(log, new AuditEntity<Guid> { AuditEntityName = "Bidding", AuditEntityAdvanceApply = true });
             Assert.True((await entities.Get(log, entity.AuditEntityID)).AuditEntityAdvanceApply);
+            entity.AuditEntityAdvanceApply = false;
+            await entities.Update(log, entity);
+            Assert.False((await entities.Get(log, entity.AuditEntityID)).AuditEntityAdvanceApply);
             Assert.Contains((await entities.GetList(log)).Data, e => e.AuditEntityID == entity.AuditEntityID);
 
             var audit = await companies.Add(log, new AuditEntityCompany<Guid> { AuditEntity = entity, Company = new Company<Guid> { CompanyID = Guid.NewGuid() } });

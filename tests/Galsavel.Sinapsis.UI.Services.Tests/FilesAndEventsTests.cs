@@ -98,7 +98,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
         }
 
         [Fact]
-        public async Task GeneralService_gives_back_a_workbook_that_opens_only_with_the_password()
+        public async Task GeneralService_gives_back_a_workbook_that_opens_only_with_the_password_of_its_setting()
         {
             var stream = new MemoryStream();
             using (var package = new ExcelPackage())
@@ -106,12 +106,13 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
                 package.Workbook.Worksheets.Add("Prices").Cells["A1"].Value = "secret";
                 package.SaveAs(stream);
             }
-            using var service = new GeneralService();
+            using var service = new GeneralService("workbook-setting");
 
             var bytes = await service.SetSecuritytoXLS(stream);
 
             Assert.ThrowsAny<Exception>(() => new ExcelPackage(new MemoryStream(bytes)));
-            using var opened = new ExcelPackage(new MemoryStream(bytes), "password");
+            Assert.ThrowsAny<Exception>(() => new ExcelPackage(new MemoryStream(bytes), "password"));
+            using var opened = new ExcelPackage(new MemoryStream(bytes), "workbook-setting");
             Assert.Equal("secret", opened.Workbook.Worksheets["Prices"].Cells["A1"].Value);
         }
 

@@ -39,8 +39,10 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
         {
             using var service = new PurchaseOrderProductService(backend.EndPoint("PurchaseOrderProduct"), backend.Config());
             var product = new Product<Guid> { ProductID = Guid.NewGuid() };
+            var order = new PurchaseOrder<Guid> { PurchaseOrderID = Guid.NewGuid() };
 
-            var line = await service.Add(log, new PurchaseOrderProduct<Guid> { Product = product, PurchaseOrderProductQuantity = 4 });
+            var line = await service.Add(log, new PurchaseOrderProduct<Guid> { Product = product, PurchaseOrderProductQuantity = 4, PurchaseOrder = order });
+            Assert.Equal(line.PurchaseOrderProductID, Assert.Single((await service.GetListParent(log, order.PurchaseOrderID)).Data).PurchaseOrderProductID);
             line.PurchaseOrderProductQuantity = 3;
             await service.UpdateQuantitySupplierTaked(log, new List<PurchaseOrderProduct<Guid>> { line });
             Assert.Equal(3, service.PurchaseOrderProductList.Single(p => p.PurchaseOrderProductID == line.PurchaseOrderProductID).PurchaseOrderProductQuantity);
@@ -69,7 +71,7 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
         }
 
         [Fact]
-        public void DevExpressReportingService_hands_reports_what_was_set_last()
+        public async Task DevExpressReportingService_hands_reports_what_their_own_request_set_last()
         {
             var order = new PurchaseOrder<Guid> { PurchaseOrderCode = "PO-9" };
             var contract = new Contract<Guid> { ContractID = Guid.NewGuid() };
@@ -85,6 +87,11 @@ namespace Galsavel.Sinapsis.UI.Services.Tests
             Assert.Single(DevExpressReportingService.ReturnMyListPurchaseOrderProduct());
             Assert.Same(contract, DevExpressReportingService.ReturnMyContract());
             Assert.Equal(2, DevExpressReportingService.ReturnMyListContractProduct().Count);
+
+            var other = new PurchaseOrder<Guid> { PurchaseOrderCode = "PO-10" };
+            Assert.Same(other, await Task.Run(() => { using (var service = new DevExpressReportingService()) service.PurchaseOrder(other); return DevExpressReportingService.ReturnMyPurchaseOrder(); }));
+            Assert.Same(order, DevExpressReportingService.ReturnMyPurchaseOrder());
+            Assert.Single(DevExpressReportingService.ReturnMyListPurchaseOrderProduct());
         }
     }
 }
