@@ -56,7 +56,7 @@ namespace Galsavel.Sinapsis.UI.Services
         private async Task<GridResult<BiddinOfferSupplier<Guid>>> GetList(AuditLog auditLog)
         {
 
-            return await _proxy.GetList(auditLog, (GridOptions)null);
+            return await _proxy.GetList(auditLog, null);
         }
         
 

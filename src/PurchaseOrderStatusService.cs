@@ -48,7 +48,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         private async Task<GridResult<PurchaseOrderStatus<Guid>>> GetList()
         {
-            return await _proxy.GetList((GridOptions)null);
+            return await _proxy.GetList(null);
         }
 
         /// <summary>
