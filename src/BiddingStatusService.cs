@@ -69,8 +69,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         async private Task<GridResult<BiddingStatus<Guid>>> GetList(AuditLog auditlog)
         {
-            var response = await _proxy.GetList(auditlog, null);
-            return response;
+            return await _proxy.GetList(auditlog, null);
         }
 
         #endregion Private Methods

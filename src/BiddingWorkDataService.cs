@@ -102,8 +102,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<BiddingWorkData<Guid>> Get(AuditLog auditlog, Guid identifer)
         {
-            var response = await _proxy.Get(auditlog, identifer);
-            return response;
+            return await _proxy.Get(auditlog, identifer);
         }
 
         #endregion Publics Methods
@@ -150,8 +149,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<GridResult<BiddingWorkData<Guid>>> GetListByOtherValues(AuditLog auditlog, Guid identifer, Guid identifer3, string identifer2, GridOptions gridOptions = null)
         {
-            var response = await _proxy.GetListByOtherValues(auditlog, identifer, identifer3, identifer2, gridOptions);
-            return response;
+            return await _proxy.GetListByOtherValues(auditlog, identifer, identifer3, identifer2, gridOptions);
         }
 
         public async Task DeleteBiddingWorkDataIndividualProduct(AuditLog auditLog, BiddingProduct<Guid> element)

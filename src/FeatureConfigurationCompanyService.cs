@@ -87,14 +87,12 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<FeatureConfigurationCompany<System.Guid>> Get(AuditLog auditLog, System.Guid identifer)
         {
-            var result = await _proxy.Get(auditLog, identifer);
-            return result;
+            return await _proxy.Get(auditLog, identifer);
         }
 
         public async Task<GridResult<FeatureConfigurationCompany<System.Guid>>> GetList(AuditLog auditLog, GridOptions gridOptions = null)
         {
-            var result = await _proxy.GetList(auditLog, gridOptions);
-            return result;
+            return await _proxy.GetList(auditLog, gridOptions);
         }
 
         public async Task<FeatureConfigurationCompany<System.Guid>> GetFirst(AuditLog auditLog)
@@ -111,8 +109,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<GridResult<FeatureConfigurationCompany<System.Guid>>> GetListByOtherValues(AuditLog auditLog, System.Guid identifer, System.Guid identifer3, string identifer2, GridOptions gridOptions = null)
         {
-            var result = await _proxy.GetListByOtherValues(auditLog, identifer, identifer3, identifer2, gridOptions);
-            return result;
+            return await _proxy.GetListByOtherValues(auditLog, identifer, identifer3, identifer2, gridOptions);
         }
         #endregion
 

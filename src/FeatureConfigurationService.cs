@@ -81,13 +81,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<FeatureConfiguration<System.Guid>> Get(AuditLog auditLog, System.Guid identifer)
         {
-            var result = await _proxy.Get(auditLog, identifer);
-            return result;
+            return await _proxy.Get(auditLog, identifer);
         }
         public async Task<GridResult<FeatureConfiguration<System.Guid>>> GetList(AuditLog auditLog, GridOptions gridOptions = null)
         {
-            var result = await _proxy.GetList(auditLog, gridOptions);
-            return result;
+            return await _proxy.GetList(auditLog, gridOptions);
         }
         public async Task<FeatureConfiguration<System.Guid>> GetFirst(AuditLog auditLog)
         {

@@ -86,14 +86,12 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<GeographicalState<System.Guid>> Get(System.Guid identifer)
         {
-            var result = await _proxy.Get(identifer);
-            return result;
+            return await _proxy.Get(identifer);
         }
 
         public async Task<GridResult<GeographicalState<System.Guid>>> GetList(GridOptions gridOptions = null)
         {
-            var result = await _proxy.GetList(gridOptions);
-            return result;
+            return await _proxy.GetList(gridOptions);
         }
         #endregion
 

@@ -48,8 +48,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<GridResult<Menu<Guid>>> GetList(AuditLog auditLog, GridOptions gridOptions = null)
         {
-            GridResult<Menu<Guid>> value = await this._proxy.GetList(auditLog, gridOptions);
-            return value;
+            return await this._proxy.GetList(auditLog, gridOptions);
         }
         /// <summary>
         /// Only the name is sent. The ID and any other field on element are not copied into the new
@@ -57,10 +56,9 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<Menu<Guid>> Add(AuditLog auditLog, Menu<Guid> element)
         {
-            Menu<Guid> value = await this._proxy.Add(auditLog, new Menu<Guid> { 
+            return await this._proxy.Add(auditLog, new Menu<Guid> { 
                 MenuName = element.MenuName
             });
-            return value;
         }
         /// <summary>
         /// Sends just the ID and the name, so no other field on element reaches the service.
@@ -79,8 +77,7 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<Menu<Guid>> Get(AuditLog auditLog, Guid identifer)
         {
-            Menu<Guid> value = await this._proxy.Get(auditLog, identifer);
-            return value;
+            return await this._proxy.Get(auditLog, identifer);
         }
         protected virtual void Dispose(bool disposing)
         {

@@ -54,8 +54,7 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<PackageUnit<Guid>> Add(AuditLog auditLog, PackageUnit<Guid> element)
         {
             // Only the name is sent, so an ID set by the caller is ignored.
-            PackageUnit<Guid> value = await this._proxy.Add(auditLog, new PackageUnit<Guid> { PackageUnitName = element.PackageUnitName });
-            return value;
+            return await this._proxy.Add(auditLog, new PackageUnit<Guid> { PackageUnitName = element.PackageUnitName });
         }
         public async Task Update(AuditLog auditLog, PackageUnit<Guid> element)
         {
@@ -68,13 +67,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<PackageUnit<Guid>> Get(Guid identifer)
         {
-            PackageUnit<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<PackageUnit<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<PackageUnit<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

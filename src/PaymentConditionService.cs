@@ -54,8 +54,7 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<PaymentCondition<Guid>> Add(AuditLog auditLog, PaymentCondition<Guid> element)
         {
             // Only the name travels. Any ID on element is dropped.
-            PaymentCondition<Guid> value = await this._proxy.Add(auditLog, new PaymentCondition<Guid> { PaymentConditionName = element.PaymentConditionName });
-            return value;
+            return await this._proxy.Add(auditLog, new PaymentCondition<Guid> { PaymentConditionName = element.PaymentConditionName });
         }
         public async Task Update(AuditLog auditLog, PaymentCondition<Guid> element)
         {
@@ -68,13 +67,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<PaymentCondition<Guid>> Get(Guid identifer)
         {
-            PaymentCondition<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<PaymentCondition<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<PaymentCondition<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

@@ -55,8 +55,7 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<PaymentMethod<Guid>> Add(AuditLog auditLog, PaymentMethod<Guid> element)
         {
             // Name and weight are sent; the ID on element is not.
-            PaymentMethod<Guid> value = await this._proxy.Add(auditLog, new PaymentMethod<Guid> { PaymentMethodName = element.PaymentMethodName, PaymentMethodWeight = element.PaymentMethodWeight});
-            return value;
+            return await this._proxy.Add(auditLog, new PaymentMethod<Guid> { PaymentMethodName = element.PaymentMethodName, PaymentMethodWeight = element.PaymentMethodWeight});
         }
         public async Task Update(AuditLog auditLog, PaymentMethod<Guid> element)
         {
@@ -70,13 +69,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<PaymentMethod<Guid>> Get(Guid identifer)
         {
-            PaymentMethod<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<PaymentMethod<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<PaymentMethod<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

@@ -55,12 +55,11 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<PodiumCriteria<Guid>> Add(AuditLog auditLog, PodiumCriteria<Guid> element)
         {
             // Unlike most catalogues here, Add also sends the caller's ID along with the name.
-            PodiumCriteria<Guid> value = await this._proxy.Add(auditLog, new PodiumCriteria<Guid>
+            return await this._proxy.Add(auditLog, new PodiumCriteria<Guid>
             {
                 PodiumCriteriaID = element.PodiumCriteriaID,
                 PodiumCriteriaName = element.PodiumCriteriaName
             });
-            return value;
         }
         public async Task Update(AuditLog auditLog, PodiumCriteria<Guid> element)
         {
@@ -78,13 +77,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<PodiumCriteria<Guid>> Get(Guid identifer)
         {
-            PodiumCriteria<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<PodiumCriteria<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<PodiumCriteria<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

@@ -56,12 +56,11 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // The caller's ID is sent along with the name, so a value set on element reaches the
             // service.
-            PodiumCriteriaTemplate<Guid> value = await this._proxy.Add(auditLog, new PodiumCriteriaTemplate<Guid>
+            return await this._proxy.Add(auditLog, new PodiumCriteriaTemplate<Guid>
             {
                 PodiumCriteriaTemplateID = element.PodiumCriteriaTemplateID,
                 PodiumCriteriaTemplateName = element.PodiumCriteriaTemplateName
             });
-            return value;
         }
         public async Task Update(AuditLog auditLog, PodiumCriteriaTemplate<Guid> element)
         {
@@ -79,13 +78,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<PodiumCriteriaTemplate<Guid>> Get(Guid identifer)
         {
-            PodiumCriteriaTemplate<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<PodiumCriteriaTemplate<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<PodiumCriteriaTemplate<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

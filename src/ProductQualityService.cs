@@ -53,8 +53,7 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ProductQuality<Guid>> Add(AuditLog auditLog, ProductQuality<Guid> element)
         {
             // Only the value is sent, so any ID set by the caller is dropped.
-            ProductQuality<Guid> value = await this._proxy.Add(auditLog, new ProductQuality<Guid> { ProductQualityValue = element.ProductQualityValue});
-            return value;
+            return await this._proxy.Add(auditLog, new ProductQuality<Guid> { ProductQualityValue = element.ProductQualityValue});
         }
         public async Task Update(AuditLog auditLog, ProductQuality<Guid> element)
         {
@@ -68,13 +67,11 @@ namespace Galsavel.Sinapsis.UI.Services
         }
         public async Task<ProductQuality<Guid>> Get(Guid identifer)
         {
-            ProductQuality<Guid> value = await this._proxy.Get(identifer);
-            return value;
+            return await this._proxy.Get(identifer);
         }
         public async Task<GridResult<ProductQuality<Guid>>> GetList(GridOptions gridOptions = null)
         {
-            GridResult<ProductQuality<Guid>> value = await this._proxy.GetList(gridOptions);
-            return value;
+            return await this._proxy.GetList(gridOptions);
         }
         protected virtual void Dispose(bool disposing)
         {

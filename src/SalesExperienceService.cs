@@ -39,11 +39,10 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<SalesExperience<Guid>> Add(AuditLog auditLog, SalesExperience<Guid> element)
         {
-            SalesExperience<Guid> toreturn = await _proxy.Add(auditLog, new SalesExperience<Guid>
+            return await _proxy.Add(auditLog, new SalesExperience<Guid>
             {
                 SalesExperienceVolume = element.SalesExperienceVolume
             });
-            return toreturn;
         }
 
         public async Task Update(AuditLog auditLog, SalesExperience<Guid> element)

@@ -39,7 +39,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<SupplierAddress<Guid>> Add(AuditLog auditLog, SupplierAddress<Guid> element)
         {
-            SupplierAddress<Guid> toreturn = await _proxy.Add(auditLog, new SupplierAddress<Guid>
+            return await _proxy.Add(auditLog, new SupplierAddress<Guid>
             {
                 Supplier = element.Supplier,
                 SupplierAddressDescription=element.SupplierAddressDescription,
@@ -50,7 +50,6 @@ namespace Galsavel.Sinapsis.UI.Services
                 PrincipalForContry=element.PrincipalForContry,
                 PostalCode=element.PostalCode
             });
-            return toreturn;
         }
 
         public async Task Update(AuditLog auditLog, SupplierAddress<Guid> element)

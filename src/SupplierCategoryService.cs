@@ -39,13 +39,12 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<SupplierCategory<Guid>> Add(AuditLog auditLog, SupplierCategory<Guid> element)
         {
-            SupplierCategory<Guid> toreturn = await _proxy.Add(auditLog, new SupplierCategory<Guid>
+            return await _proxy.Add(auditLog, new SupplierCategory<Guid>
             {
                 SupplierCategoryID = element.SupplierCategoryID,
                 Supplier= element.Supplier,
                 Category=element.Category
             });
-            return toreturn;
         }
 
         public async Task Update(AuditLog auditLog, SupplierCategory<Guid> element)

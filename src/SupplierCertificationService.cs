@@ -39,14 +39,13 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<SupplierCertification<Guid>> Add(AuditLog auditLog, SupplierCertification<Guid> element)
         {
-            SupplierCertification<Guid> toreturn = await _proxy.Add(auditLog, new SupplierCertification<Guid>
+            return await _proxy.Add(auditLog, new SupplierCertification<Guid>
             {
                 SupplierCertificationID = element.SupplierCertificationID,
                 Supplier= element.Supplier,
                 Certification=element.Certification,
                 SupplierCertificationValidity=element.SupplierCertificationValidity
             });
-            return toreturn;
         }
 
         public async Task Update(AuditLog auditLog, SupplierCertification<Guid> element)
