@@ -82,13 +82,13 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<BiddingStatus<Guid>> Add(AuditLog auditLog, BiddingStatus<Guid> element)
         {
-            BiddingStatus<Guid> BiddingStatus = new BiddingStatus<Guid>()
+            BiddingStatus<Guid> biddingStatus = new BiddingStatus<Guid>()
             {
                 BiddingStatusName = element.BiddingStatusName,
                 BiddingStatusDefault=element.BiddingStatusDefault
             };
 
-            return (await _proxy.Add(auditLog, BiddingStatus));
+            return (await _proxy.Add(auditLog, biddingStatus));
         }
 
         /// <summary>
@@ -97,14 +97,14 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task Update(AuditLog auditLog, BiddingStatus<Guid> element)
         {
-            BiddingStatus<Guid> BiddingStatus = new BiddingStatus<Guid>()
+            BiddingStatus<Guid> biddingStatus = new BiddingStatus<Guid>()
             {
                 BiddingStatusID = element.BiddingStatusID,
                 BiddingStatusName = element.BiddingStatusName,
                 BiddingStatusDefault = element.BiddingStatusDefault
             };
 
-            await _proxy.Update(auditLog, BiddingStatus);
+            await _proxy.Update(auditLog, biddingStatus);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<Concurrence<Guid>> Add(AuditLog auditLog, Concurrence<Guid> element)
         {
-            Concurrence<Guid> Object = new Concurrence<Guid>()
+            Concurrence<Guid> concurrence = new Concurrence<Guid>()
             {
                 ConcurrenceID = element.ConcurrenceID,
                 ConcurrenceDate = element.ConcurrenceDate,
@@ -62,7 +62,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 ConcurrenceUser = element.ConcurrenceUser,
                 ConcurrenceDocumentID = element.ConcurrenceDocumentID
             };
-            return await _proxy.Add(auditLog, Object);
+            return await _proxy.Add(auditLog, concurrence);
         }
 
         /// <summary>

@@ -53,11 +53,11 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task<ContactType<Guid>> Add(AuditLog auditLog, ContactType<Guid> element)
         {
-            ContactType<Guid> Object = new ContactType<Guid>()
+            ContactType<Guid> contactType = new ContactType<Guid>()
             {
                 ContactTypeName = element.ContactTypeName
             };
-            return await _proxy.Add(auditLog, Object);
+            return await _proxy.Add(auditLog, contactType);
         }
 
         /// <summary>
@@ -65,12 +65,12 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task Update( AuditLog auditLog, ContactType<Guid> element)
         {
-            ContactType<Guid> Object = new ContactType<Guid>()
+            ContactType<Guid> contactType = new ContactType<Guid>()
             {
                 ContactTypeID = element.ContactTypeID,
                 ContactTypeName = element.ContactTypeName
             };
-            await _proxy.Update(auditLog, Object);
+            await _proxy.Update(auditLog, contactType);
         }
 
         /// <summary>

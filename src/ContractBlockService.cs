@@ -56,7 +56,7 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ContractBlock<Guid>> Add(AuditLog auditLog, ContractBlock<Guid> element)
         {
             
-            ContractBlock<Guid> Object = new ContractBlock<Guid>()
+            ContractBlock<Guid> contractBlock = new ContractBlock<Guid>()
             {
 
                 ContractBlockID = element.ContractBlockID,
@@ -67,7 +67,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 User = element.User,
                 Block = element.Block
             };
-            return await _proxy.Add(auditLog, Object);
+            return await _proxy.Add(auditLog, contractBlock);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task Update(AuditLog auditLog, ContractBlock<Guid> element)
         {
-            ContractBlock<Guid> Object = new ContractBlock<Guid>()
+            ContractBlock<Guid> contractBlock = new ContractBlock<Guid>()
             {
 
                 ContractBlockID = element.ContractBlockID,
@@ -87,7 +87,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 User = element.User,
                 Block = element.Block
             };
-            await _proxy.Update(auditLog, Object);
+            await _proxy.Update(auditLog, contractBlock);
         }
 
         /// <summary>

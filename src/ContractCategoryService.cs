@@ -58,14 +58,14 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ContractCategory<Guid>> Add(AuditLog auditLog, ContractCategory<Guid> element)
         {
             
-            ContractCategory<Guid> Object = new ContractCategory<Guid>()
+            ContractCategory<Guid> contractCategory = new ContractCategory<Guid>()
             {
 
                 ContractCategoryID = element.ContractCategoryID,
                 Contract = element.Contract,
                 Category = element.Category
             };
-            return await _proxy.Add(auditLog, Object);
+            return await _proxy.Add(auditLog, contractCategory);
         }
 
         /// <summary>
@@ -74,14 +74,14 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task Update(AuditLog auditLog, ContractCategory<Guid> element)
         {
-            ContractCategory<Guid> Object = new ContractCategory<Guid>()
+            ContractCategory<Guid> contractCategory = new ContractCategory<Guid>()
             {
 
                 ContractCategoryID = element.ContractCategoryID,
                 Contract = element.Contract,
                 Category = element.Category
             };
-            await _proxy.Update(auditLog, Object);
+            await _proxy.Update(auditLog, contractCategory);
         }
 
         /// <summary>

@@ -53,14 +53,14 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ContractCustomer<Guid>> Add(AuditLog auditLog, ContractCustomer<Guid> element)
         {
             
-            ContractCustomer<Guid> Object = new ContractCustomer<Guid>()
+            ContractCustomer<Guid> contractCustomer = new ContractCustomer<Guid>()
             {
 
                 ContractCustomerID = element.ContractCustomerID,
                 Contract = element.Contract,
                 Customer = element.Customer
             };
-            return await _proxy.Add(auditLog, Object);
+            return await _proxy.Add(auditLog, contractCustomer);
         }
 
         /// <summary>
@@ -69,14 +69,14 @@ namespace Galsavel.Sinapsis.UI.Services
         /// </summary>
         public async Task Update(AuditLog auditLog,  ContractCustomer<Guid> element)
         {
-            ContractCustomer<Guid> Object = new ContractCustomer<Guid>()
+            ContractCustomer<Guid> contractCustomer = new ContractCustomer<Guid>()
             {
 
                 ContractCustomerID = element.ContractCustomerID,
                 Contract = element.Contract,
                 Customer = element.Customer
             };
-            await _proxy.Update(auditLog,Object);
+            await _proxy.Update(auditLog,contractCustomer);
         }
 
         /// <summary>

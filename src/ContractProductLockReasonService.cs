@@ -86,12 +86,12 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Only the name is copied into a fresh object, so an ID or any other field the caller
             // set is not sent on create.
-            ContractProductLockReason<Guid> _element = new ContractProductLockReason<Guid>
+            ContractProductLockReason<Guid> contractProductLockReason = new ContractProductLockReason<Guid>
             {
                 ContractProductLockReasonName = element.ContractProductLockReasonName
             };
 
-            return await this._proxy.Add(auditLog, _element);
+            return await this._proxy.Add(auditLog, contractProductLockReason);
         }
 
         /// <summary>
@@ -102,13 +102,13 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task Update(AuditLog auditLog, ContractProductLockReason<Guid> element)
         {
             // Update sends only the ID and the name.
-            ContractProductLockReason<Guid> _element = new ContractProductLockReason<Guid>
+            ContractProductLockReason<Guid> contractProductLockReason = new ContractProductLockReason<Guid>
             {
                 ContractProductLockReasonID = element.ContractProductLockReasonID,
                 ContractProductLockReasonName = element.ContractProductLockReasonName
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, contractProductLockReason);
         }
 
         /// <summary>

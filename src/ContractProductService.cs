@@ -65,7 +65,7 @@ namespace Galsavel.Sinapsis.UI.Services
             // The eight editable fields are copied into a fresh object without ContractProductID,
             // so an ID set by the caller is not sent on create. A field added to ContractProduct
             // must be listed here and in Update, or it never reaches the service.
-            ContractProduct<Guid> _element = new ContractProduct<Guid>
+            ContractProduct<Guid> contractProduct = new ContractProduct<Guid>
             {
                 Contract = element.Contract,
                 Product = element.Product,
@@ -78,7 +78,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
             };
 
-            return await this._proxy.Add(auditLog, _element);
+            return await this._proxy.Add(auditLog, contractProduct);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Update sends the same fields as Add plus ContractProductID, so keep the two lists in
             // step.
-            ContractProduct<Guid> _element = new ContractProduct<Guid>
+            ContractProduct<Guid> contractProduct = new ContractProduct<Guid>
             {
                 ContractProductID = element.ContractProductID,
                 Contract = element.Contract,
@@ -104,7 +104,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, contractProduct);
         }
 
         /// <summary>

@@ -104,15 +104,15 @@ namespace Galsavel.Sinapsis.UI.Services
             // This builds a new list holding the same element references. The contracts themselves
             // are not copied or trimmed, unlike in Update. A null elements list throws at the
             // loop, and an empty one still reaches the proxy.
-            List<Core.Domain.Contract.Contract<Guid>> listResult = new List<Contract<Guid>>();
+            List<Core.Domain.Contract.Contract<Guid>> contracts = new List<Contract<Guid>>();
             foreach (Core.Domain.Contract.Contract<Guid> element in elements)
             {
-                listResult.Add(element);
+                contracts.Add(element);
             }
 
             // Email travels with the whole batch. The returned list is whatever the proxy reports
             // as created.
-            return await this._proxy.Add(auditLog, listResult, Email);
+            return await this._proxy.Add(auditLog, contracts, Email);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Update sends only the ID, end date, status and status reason. Other changes on the
             // caller's contract are not sent.
-            Core.Domain.Contract.Contract<Guid> _element = new Core.Domain.Contract.Contract<Guid>
+            Core.Domain.Contract.Contract<Guid> contract = new Core.Domain.Contract.Contract<Guid>
             {
                 ContractID = element.ContractID,
                 ContractEndDate = element.ContractEndDate,
@@ -132,7 +132,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 ContractStatusReason = element.ContractStatusReason,
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, contract);
         }
 
         /// <summary>

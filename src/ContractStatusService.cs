@@ -85,13 +85,13 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ContractStatus<Guid>> Add(AuditLog auditLog, ContractStatus<Guid> element)
         {
             // Only the name and the default flag are copied, so no ID is sent on create.
-            ContractStatus<Guid> _element = new ContractStatus<Guid>
+            ContractStatus<Guid> contractStatus = new ContractStatus<Guid>
             {
                 ContractStatusName = element.ContractStatusName,
                 ContractStatusDefault = element.ContractStatusDefault,
             };
 
-            return await this._proxy.Add(auditLog, _element);
+            return await this._proxy.Add(auditLog, contractStatus);
         }
 
         /// <summary>
@@ -102,14 +102,14 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task Update(AuditLog auditLog, ContractStatus<Guid> element)
         {
             // Update sends the ID along with the same two fields as Add.
-            ContractStatus<Guid> _element = new ContractStatus<Guid>
+            ContractStatus<Guid> contractStatus = new ContractStatus<Guid>
             {
                 ContractStatusID = element.ContractStatusID,
                 ContractStatusName = element.ContractStatusName,
                 ContractStatusDefault = element.ContractStatusDefault,
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, contractStatus);
         }
 
         /// <summary>

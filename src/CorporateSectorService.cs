@@ -86,12 +86,12 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Only the name is copied into a fresh object, so an ID supplied by the caller is not
             // sent on create.
-            CorporateSector<Guid> _element = new CorporateSector<Guid>
+            CorporateSector<Guid> corporateSector = new CorporateSector<Guid>
             {
                 CorporateSectorName = element.CorporateSectorName
             };
 
-            return await this._proxy.Add(auditLog, _element);
+            return await this._proxy.Add(auditLog, corporateSector);
         }
 
         /// <summary>
@@ -102,13 +102,13 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task Update(AuditLog auditLog, CorporateSector<Guid> element)
         {
             // Update sends the ID and the name and nothing else.
-            CorporateSector<Guid> _element = new CorporateSector<Guid>
+            CorporateSector<Guid> corporateSector = new CorporateSector<Guid>
             {
                 CorporateSectorID = element.CorporateSectorID,
                 CorporateSectorName = element.CorporateSectorName
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, corporateSector);
         }
 
         /// <summary>

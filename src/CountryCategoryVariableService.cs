@@ -87,7 +87,7 @@ namespace Galsavel.Sinapsis.UI.Services
             // Unlike the other Add methods in these services, the caller's
             // CountryCategoryVariableID is copied and sent on create, together with the variable,
             // category and country.
-            CountryCategoryVariable<Guid> _element = new CountryCategoryVariable<Guid>
+            CountryCategoryVariable<Guid> countryCategoryVariable = new CountryCategoryVariable<Guid>
             {
                 Variable = element.Variable,
                 Category = element.Category,
@@ -95,7 +95,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 Country = element.Country,
             };
 
-            return await this._proxy.Add(auditLog, _element);
+            return await this._proxy.Add(auditLog, countryCategoryVariable);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Update sends exactly the same four fields as Add. A field added to one list needs
             // adding to the other.
-            CountryCategoryVariable<Guid> _element = new CountryCategoryVariable<Guid>
+            CountryCategoryVariable<Guid> countryCategoryVariable = new CountryCategoryVariable<Guid>
             {
                 Variable = element.Variable,
                 Category = element.Category,
@@ -115,7 +115,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 Country = element.Country,
             };
 
-            await this._proxy.Update(auditLog, _element);
+            await this._proxy.Update(auditLog, countryCategoryVariable);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Sends a trimmed copy, not the caller's object. Only these fields and the company's
             // ID reach the service, and any other data on the company is dropped.
-            var element2 = new FeatureConfigurationCompany<System.Guid>
+            var featureConfigurationCompany = new FeatureConfigurationCompany<System.Guid>
             {
                 FeatureConfigurationCompanyID = element.FeatureConfigurationCompanyID,
                 FeatureConfiguration = element.FeatureConfiguration,
@@ -58,15 +58,15 @@ namespace Galsavel.Sinapsis.UI.Services
             };
 
             // element.Company must not be null, or this line throws.
-            element2.Company.CompanyID = element.Company.CompanyID;
+            featureConfigurationCompany.Company.CompanyID = element.Company.CompanyID;
 
-            return await _proxy.Add(auditLog, element2);
+            return await _proxy.Add(auditLog, featureConfigurationCompany);
         }
 
         public async Task Update(AuditLog auditLog, FeatureConfigurationCompany<System.Guid> element)
         {
             // Same trimmed copy as Add, so Add and Update send identical shapes.
-            var element3 = new FeatureConfigurationCompany<System.Guid>
+            var featureConfigurationCompany = new FeatureConfigurationCompany<System.Guid>
             {
                 FeatureConfigurationCompanyID = element.FeatureConfigurationCompanyID,
                 FeatureConfiguration = element.FeatureConfiguration,
@@ -75,8 +75,8 @@ namespace Galsavel.Sinapsis.UI.Services
                 IsActive = element.IsActive
             };
 
-            element3.Company.CompanyID = element.Company.CompanyID;
-            await _proxy.Update(auditLog, element3);
+            featureConfigurationCompany.Company.CompanyID = element.Company.CompanyID;
+            await _proxy.Update(auditLog, featureConfigurationCompany);
         }
 
         public async Task Delete(AuditLog auditLog, FeatureConfigurationCompany<System.Guid> element)
@@ -99,8 +99,8 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Null grid options leave paging and order to the service. Returns null when Data is
             // empty.
-            var locationType = await GetList(auditLog, null);
-            return locationType.Data.FirstOrDefault();
+            var featureConfigurationCompanies = await GetList(auditLog, null);
+            return featureConfigurationCompanies.Data.FirstOrDefault();
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Builds a copy holding only these six fields. Any other property on element is not
             // sent to the service.
-            var element2 = new FeatureConfiguration<System.Guid>
+            var featureConfiguration = new FeatureConfiguration<System.Guid>
             {
                 FeatureConfigurationID = element.FeatureConfigurationID,
                 FeatureConfigurationDescription = element.FeatureConfigurationDescription,
@@ -57,13 +57,13 @@ namespace Galsavel.Sinapsis.UI.Services
                 Identifier = element.Identifier,
                 IsActive = element.IsActive
             };
-            return await _proxy.Add(auditLog, element2);
+            return await _proxy.Add(auditLog, featureConfiguration);
         }
 
         public async Task Update(AuditLog auditLog, FeatureConfiguration<System.Guid> element)
         {
             // Same field set as Add. Keep the two in step when a field is added to the entity.
-            var element3 = new FeatureConfiguration<System.Guid>
+            var featureConfiguration = new FeatureConfiguration<System.Guid>
             {
                 FeatureConfigurationID = element.FeatureConfigurationID,
                 FeatureConfigurationDescription = element.FeatureConfigurationDescription,
@@ -72,7 +72,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 Identifier = element.Identifier,
                 IsActive = element.IsActive
             };
-            await _proxy.Update(auditLog, element3);
+            await _proxy.Update(auditLog, featureConfiguration);
         }
         public async Task Delete(AuditLog auditLog, FeatureConfiguration<System.Guid> element)
         {
@@ -91,8 +91,8 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Lists with null options, so the service's default paging and order decide which item
             // is first. Returns null when Data is empty.
-            var locationType = await GetList(auditLog, null);
-            return locationType.Data.FirstOrDefault();
+            var featureConfigurations = await GetList(auditLog, null);
+            return featureConfigurations.Data.FirstOrDefault();
         }
         #endregion
 

@@ -54,19 +54,19 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<GenerateContractReason<System.Guid>> Add(AuditLog auditLog, GenerateContractReason<System.Guid> element)
         {
             // Only the name is sent. Any ID set on element is not forwarded.
-            var element2 = new GenerateContractReason<System.Guid> { GenerateContractReasonName = element.GenerateContractReasonName, };
-            return await _proxy.Add(auditLog, element2);
+            var generateContractReason = new GenerateContractReason<System.Guid> { GenerateContractReasonName = element.GenerateContractReasonName, };
+            return await _proxy.Add(auditLog, generateContractReason);
         }
 
         public async Task Update(AuditLog auditLog, GenerateContractReason<System.Guid> element)
         {
             // Sends just the ID and name, so other properties on element never reach the service.
-            var element2 = new GenerateContractReason<System.Guid>
+            var generateContractReason = new GenerateContractReason<System.Guid>
             {
                 GenerateContractReasonID = element.GenerateContractReasonID,
                 GenerateContractReasonName = element.GenerateContractReasonName,
             };
-            await _proxy.Update(auditLog, element2);
+            await _proxy.Update(auditLog, generateContractReason);
         }
 
         public async Task Delete(AuditLog auditLog, GenerateContractReason<System.Guid> element)

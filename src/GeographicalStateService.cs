@@ -62,20 +62,20 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Only the name and the Country reference are sent. Any ID on element is not
             // forwarded.
-            var element2 = new GeographicalState<System.Guid> { GeographicalStateName = element.GeographicalStateName, Country = element.Country };
-            return await _proxy.Add(auditLog, element2);
+            var geographicalState = new GeographicalState<System.Guid> { GeographicalStateName = element.GeographicalStateName, Country = element.Country };
+            return await _proxy.Add(auditLog, geographicalState);
         }
 
         public async Task Update(AuditLog auditLog, GeographicalState<System.Guid> element)
         {
             // Sends ID, name and Country. Other properties on element are dropped.
-            var element2 = new GeographicalState<System.Guid>
+            var geographicalState = new GeographicalState<System.Guid>
             {
                 GeographicalStateID = element.GeographicalStateID,
                 GeographicalStateName = element.GeographicalStateName,
                 Country = element.Country
             };
-            await _proxy.Update(auditLog, element2);
+            await _proxy.Update(auditLog, geographicalState);
         }
 
         public async Task Delete(AuditLog auditLog, GeographicalState<System.Guid> element)

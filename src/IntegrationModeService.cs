@@ -62,23 +62,23 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<Core.Domain.RALLANO.IntegrationMode<Guid>> Add(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)
         {
-            var IntegrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
+            var integrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
             {
                 IntegrationModeName = element.IntegrationModeName
             };
 
-            return await _proxy.Add(auditLog, IntegrationMode);
+            return await _proxy.Add(auditLog, integrationMode);
         }
 
         public async Task Update(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)
         {
-            var IntegrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
+            var integrationMode = new Core.Domain.RALLANO.IntegrationMode<Guid>
             {
                 IntegrationModeID = element.IntegrationModeID,
                 IntegrationModeName = element.IntegrationModeName
             };
 
-            await _proxy.Update(auditLog, IntegrationMode);
+            await _proxy.Update(auditLog, integrationMode);
         }
        
         public async Task Delete(AuditLog auditLog, Core.Domain.RALLANO.IntegrationMode<Guid> element)

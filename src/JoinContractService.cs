@@ -56,14 +56,14 @@ namespace Galsavel.Sinapsis.UI.Services
         /// <returns>Objeto unión de contratos añadido</returns>
         public async Task<Core.Domain.Contract.JoinContract<System.Guid>> Add(AuditLog auditLog, Core.Domain.Contract.JoinContract<System.Guid> element)
         {
-            var JoinContract = new Core.Domain.Contract.JoinContract<System.Guid>
+            var joinContract = new Core.Domain.Contract.JoinContract<System.Guid>
             {
                 JoinContractID = element.JoinContractID,
                 Contract_Principal = element.Contract_Principal,
                 Contract_Join = element.Contract_Join
             };
 
-            return await _proxy.Add(auditLog, JoinContract);
+            return await _proxy.Add(auditLog, joinContract);
         }
         
         /// <summary>
@@ -73,13 +73,13 @@ namespace Galsavel.Sinapsis.UI.Services
         /// <param name="element">Unión de contratos a actualizar</param>
         public async Task Update(AuditLog auditLog, Core.Domain.Contract.JoinContract<System.Guid> element)
         {
-            var JoinContract = new Core.Domain.Contract.JoinContract<System.Guid>
+            var joinContract = new Core.Domain.Contract.JoinContract<System.Guid>
             {
                 JoinContractID = element.JoinContractID,
                 Contract_Principal = element.Contract_Principal,
                 Contract_Join = element.Contract_Join
             };
-            await _proxy.Update(auditLog, JoinContract);
+            await _proxy.Update(auditLog, joinContract);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<Core.Domain.RALLANO.LogisticCompany<Guid>> Add(AuditLog auditLog, Core.Domain.RALLANO.LogisticCompany<Guid> element)
         {
-            var LogisticCompany = new Core.Domain.RALLANO.LogisticCompany<Guid>
+            var logisticCompany = new Core.Domain.RALLANO.LogisticCompany<Guid>
             {
                 LogisticCompanyName = element.LogisticCompanyName,
                 LogisticCompanyEmail = element.LogisticCompanyEmail,
@@ -71,12 +71,12 @@ namespace Galsavel.Sinapsis.UI.Services
                 LogisticCompanyTrackingURI = element.LogisticCompanyTrackingURI
             };
 
-            return await _proxy.Add(auditLog, LogisticCompany);
+            return await _proxy.Add(auditLog, logisticCompany);
         }
 
         public async Task Update(AuditLog auditLog, Core.Domain.RALLANO.LogisticCompany<Guid> element)
         {
-            var LogisticCompany = new Core.Domain.RALLANO.LogisticCompany<Guid>
+            var logisticCompany = new Core.Domain.RALLANO.LogisticCompany<Guid>
             {
                 LogisticCompanyID = element.LogisticCompanyID,
                 LogisticCompanyName = element.LogisticCompanyName,
@@ -85,7 +85,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 LogisticCompanyTrackingURI = element.LogisticCompanyTrackingURI
             };
 
-            await _proxy.Update(auditLog, LogisticCompany);
+            await _proxy.Update(auditLog, logisticCompany);
         }
 
         public async Task Delete(AuditLog auditLog, Core.Domain.RALLANO.LogisticCompany<Guid> element)

@@ -62,23 +62,23 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task<Core.Domain.RALLANO.Manufacturer<Guid>> Add(AuditLog auditLog, Core.Domain.RALLANO.Manufacturer<Guid> element)
         {
-            var Manufacturer = new Core.Domain.RALLANO.Manufacturer<Guid>
+            var manufacturer = new Core.Domain.RALLANO.Manufacturer<Guid>
             {
                 ManufacturerName = element.ManufacturerName            
             };
 
-            return await _proxy.Add(auditLog, Manufacturer);
+            return await _proxy.Add(auditLog, manufacturer);
         }
 
         public async Task Update(AuditLog auditLog, Core.Domain.RALLANO.Manufacturer<Guid> element)
         {
-            var Manufacturer = new Core.Domain.RALLANO.Manufacturer<Guid>
+            var manufacturer = new Core.Domain.RALLANO.Manufacturer<Guid>
             {
                 ManufacturerID = element.ManufacturerID,
                 ManufacturerName = element.ManufacturerName
             };
 
-            await _proxy.Update(auditLog, Manufacturer);
+            await _proxy.Update(auditLog, manufacturer);
         }
 
         public async Task Delete(AuditLog auditLog, Core.Domain.RALLANO.Manufacturer<Guid> element)

@@ -56,13 +56,13 @@ namespace Galsavel.Sinapsis.UI.Services
 
         public async Task Update(AuditLog auditLog, Core.Domain.Membership.MenuRole<Guid> element)
         {
-            var MenuRole = new Core.Domain.Membership.MenuRole<Guid>
+            var menuRole = new Core.Domain.Membership.MenuRole<Guid>
             {
                 MenuRoleID = element.MenuRoleID,
                 MenuRoleVisible = element.MenuRoleVisible
             };
 
-            await _proxy.Update(auditLog, MenuRole);
+            await _proxy.Update(auditLog, menuRole);
         }
 
         public async Task Delete(AuditLog auditLog, Core.Domain.Membership.MenuRole<Guid> element)

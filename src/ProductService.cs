@@ -66,7 +66,7 @@ namespace Galsavel.Sinapsis.UI.Services
             // Only the fields listed here are sent. ProductID is left at its default, so a
             // caller-set ID is not forwarded on create. A null element throws
             // NullReferenceException before any remote call.
-            var _element = new Core.Domain.Product.Product<Guid>
+            var product = new Core.Domain.Product.Product<Guid>
             {
                 ProductSKU = element.ProductSKU,
                 ProductName = element.ProductName,
@@ -83,14 +83,14 @@ namespace Galsavel.Sinapsis.UI.Services
                 ArrayOfVariables=element.ArrayOfVariables
             };
 
-            return await _proxy.Add(auditLog, _element);
+            return await _proxy.Add(auditLog, product);
         }
 
         public async Task Update(AuditLog auditLog, Core.Domain.Product.Product<Guid> element)
         {
             // This is the same field list as Add plus ProductID, which tells the service which
             // product to change.
-            var _element = new Core.Domain.Product.Product<Guid>
+            var product = new Core.Domain.Product.Product<Guid>
             {
                 ProductID = element.ProductID,
                 ProductSKU = element.ProductSKU,
@@ -108,7 +108,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 ArrayOfVariables = element.ArrayOfVariables
             };
 
-            await _proxy.Update(auditLog, _element);
+            await _proxy.Update(auditLog, product);
         }
 
         public async Task Delete(AuditLog auditLog, Core.Domain.Product.Product<Guid> element)

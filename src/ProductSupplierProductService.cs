@@ -48,7 +48,7 @@ namespace Galsavel.Sinapsis.UI.Services
             // Unlike product Add, the ID is copied too, so a caller-set ProductSupplierProductID
             // is sent on create. Only these five fields are forwarded. A null element throws
             // NullReferenceException before the remote call.
-            var _element = new ProductSupplierProduct<Guid>
+            var productSupplierProduct = new ProductSupplierProduct<Guid>
             {
                 Price = element.Price,
                 Product = element.Product,
@@ -57,14 +57,14 @@ namespace Galsavel.Sinapsis.UI.Services
                 SupplierProduct = element.SupplierProduct
             };
 
-            return await _proxy.Add(auditLog, _element);
+            return await _proxy.Add(auditLog, productSupplierProduct);
         }
 
         public async Task Update(AuditLog auditLog, ProductSupplierProduct<Guid> element)
         {
             // This uses the same five fields as Add, and ProductSupplierProductID selects the
             // record to update.
-            var _element = new ProductSupplierProduct<Guid>
+            var productSupplierProduct = new ProductSupplierProduct<Guid>
             {
                 Price = element.Price,
                 Product = element.Product,
@@ -73,7 +73,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 SupplierProduct = element.SupplierProduct
             };
 
-            await _proxy.Update(auditLog, _element);
+            await _proxy.Update(auditLog, productSupplierProduct);
         }
 
         public async Task Delete(AuditLog auditLog, ProductSupplierProduct<Guid> element)

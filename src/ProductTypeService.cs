@@ -68,25 +68,25 @@ namespace Galsavel.Sinapsis.UI.Services
         public async Task<ProductType<Guid>> Add(AuditLog auditLog, ProductType<Guid> element)
         {
             // Only the name is sent, and ProductTypeID stays at its default on create.
-            var _element = new ProductType<Guid>
+            var productType = new ProductType<Guid>
             {
                 ProductTypeName = element.ProductTypeName
             };
 
-            return await _proxy.Add(auditLog, _element);
+            return await _proxy.Add(auditLog, productType);
         }
 
         public async Task Update(AuditLog auditLog, ProductType<Guid> element)
         {
             // ProductTypeID is included here so the service knows which record the name applies
             // to.
-            var _element = new ProductType<Guid>
+            var productType = new ProductType<Guid>
             {
                 ProductTypeID = element.ProductTypeID,
                 ProductTypeName = element.ProductTypeName
             };
 
-            await _proxy.Update(auditLog, _element);
+            await _proxy.Update(auditLog, productType);
         }
 
         public async Task Delete(AuditLog auditLog, ProductType<Guid> element)

@@ -47,7 +47,7 @@ namespace Galsavel.Sinapsis.UI.Services
             // The ID is forwarded on create too, together with Variable, VariableValue and
             // Product. No other field of element is sent. A null element throws
             // NullReferenceException before any remote call.
-            var _element = new ProductVariable<Guid>
+            var productVariable = new ProductVariable<Guid>
             {
                 ProductVariableID = element.ProductVariableID,
                 Variable = element.Variable,
@@ -55,14 +55,14 @@ namespace Galsavel.Sinapsis.UI.Services
                 Product = element.Product
             };
 
-            return await _proxy.Add(auditLog, _element);
+            return await _proxy.Add(auditLog, productVariable);
         }
 
         public async Task Update(AuditLog auditLog, ProductVariable<Guid> element)
         {
             // This uses the same four fields as Add, and ProductVariableID selects the record to
             // change.
-            var _element = new ProductVariable<Guid>
+            var productVariable = new ProductVariable<Guid>
             {
                 ProductVariableID = element.ProductVariableID,
                 Variable = element.Variable,
@@ -70,7 +70,7 @@ namespace Galsavel.Sinapsis.UI.Services
                 Product = element.Product
             };
 
-            await _proxy.Update(auditLog, _element);
+            await _proxy.Update(auditLog, productVariable);
         }
 
         public async Task Delete(AuditLog auditLog, ProductVariable<Guid> element)

@@ -67,25 +67,25 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Both ID and name are forwarded on create, so a caller-set PurchaseMethodID reaches
             // the service.
-            var _element = new PurchaseMethod<Guid>
+            var purchaseMethod = new PurchaseMethod<Guid>
             {
                 PurchaseMethodID = element.PurchaseMethodID,
                 PurchaseMethodName = element.PurchaseMethodName
             };
 
-            return await _proxy.Add(auditLog, _element);
+            return await _proxy.Add(auditLog, purchaseMethod);
         }
 
         public async Task Update(AuditLog auditLog, PurchaseMethod<Guid> element)
         {
             // This uses the same two fields as Add, and the ID picks the method to change.
-            var _element = new PurchaseMethod<Guid>
+            var purchaseMethod = new PurchaseMethod<Guid>
             {
                 PurchaseMethodID = element.PurchaseMethodID,
                 PurchaseMethodName = element.PurchaseMethodName
             };
 
-            await _proxy.Update(auditLog, _element);
+            await _proxy.Update(auditLog, purchaseMethod);
         }
 
         public async Task Delete(AuditLog auditLog, PurchaseMethod<Guid> element)

@@ -81,26 +81,26 @@ namespace Galsavel.Sinapsis.UI.Services
         {
             // Only these four fields are sent, the ID among them. A null element throws
             // NullReferenceException.
-            SupplierUsers<Guid> SupplierUsers = new SupplierUsers<Guid>()
+            SupplierUsers<Guid> supplierUsers = new SupplierUsers<Guid>()
             {
                 SupplierUsersID = element.SupplierUsersID,
                 SupplierParent = element.SupplierParent,
                 SupplierUser = element.SupplierUser,
                 IsActive = element.IsActive
             };
-            return await _proxy.Add(auditLog, SupplierUsers);
+            return await _proxy.Add(auditLog, supplierUsers);
         }
         public async Task Update(AuditLog auditLog, SupplierUsers<Guid> element)
         {
             // The caller's object is not passed on and stays unchanged.
-            SupplierUsers<Guid> SupplierUsers = new SupplierUsers<Guid>()
+            SupplierUsers<Guid> supplierUsers = new SupplierUsers<Guid>()
             {
                 SupplierUsersID = element.SupplierUsersID,
                 SupplierParent = element.SupplierParent,
                 SupplierUser = element.SupplierUser,
                 IsActive = element.IsActive
             };
-            await _proxy.Update(auditLog, SupplierUsers);
+            await _proxy.Update(auditLog, supplierUsers);
         }
         public async Task Delete(AuditLog auditLog, SupplierUsers<Guid> element)
         {
