@@ -17,7 +17,7 @@ namespace Galsavel.Sinapsis.UI.Services
     public class DeliveryAgreementService : IDeliveryAgreementService, IDisposable
     {
         /// <summary>
-        /// Inicializa un nuevo objeto de la clausuala <see cref="DeliveryAgreementService"/> class.
+        /// Inicializa un nuevo objeto de la clase <see cref="DeliveryAgreementService"/> class.
         /// </summary>
         /// <param name="endPoint">The end point.</param>
         /// <param name="proxyConfig">The proxy config.</param>

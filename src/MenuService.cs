@@ -91,7 +91,7 @@ namespace Galsavel.Sinapsis.UI.Services
             }
         }
 
-        // Íntrate de añadir este código para implementar correctamente el patrón descartable.
+        // Este código se agrega para implementar correctamente el patrón descartable.
         public void Dispose()
         {
             // No cambiar este código. Coloque el código de limpieza en Dispose (bool disposing) anterior.
