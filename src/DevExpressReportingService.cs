@@ -15,7 +15,7 @@ namespace Galsavel.Sinapsis.UI.Services
     public class DevExpressReportingService : IDevExpressReportingService, IDisposable
     {
         
-        #region Method
+        #region FIELDs
 
         /// <summary>
         /// These four values are static, so reports can read them without an instance, and each is
@@ -33,7 +33,7 @@ namespace Galsavel.Sinapsis.UI.Services
         #endregion
 
  
-        #region FIELDs
+        #region Method
         /// <summary>
         /// Each new instance resets the four values of its flow to empty objects, discarding anything
         /// set through an earlier instance in that flow.
